@@ -1,0 +1,1105 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+
+internal partial class Module1
+{
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+	internal unsafe static void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* h)
+	{
+		bool n = false;
+		// Preparing the constrained region lets the finally block below run without being
+		// interrupted by runtime failures such as thread aborts.
+		RuntimeHelpers.PrepareConstrainedRegions();
+		try
+		{
+			SetHandleTarget((NativeHandleSlot*)h, "The C++ module failed to load.\n");
+			RuntimeHelpers.PrepareConstrainedRegions();
+			try
+			{
+			}
+			finally
+			{
+				// The count is incremented inside an empty try's finally, so the increment and
+				// setting n cannot be split by an asynchronous exception.
+				Interlocked.Increment(ref InitializedModuleCount);
+				n = true;
+			}
+			InitializeModule(h);
+		}
+		catch (Exception ex)
+		{
+			// Unload-failure handling runs only when the module count was incremented. A failure
+			// in SetHandleTarget alone skips it.
+			if (n)
+			{
+				HandleUnloadFailure(h, ex);
+			}
+			// The message stored in the handle slot at the start becomes the text of the load
+			// exception, with the caught exception as its inner exception.
+			ThrowModuleLoadExceptionWithInner(GetHandleTarget((NativeHandleSlot*)h), ex);
+		}
+		catch
+		{
+			if (n)
+			{
+				HandleUnloadFailure(h, null);
+			}
+			ThrowModuleLoadExceptionWithInner(GetHandleTarget((NativeHandleSlot*)h), null);
+		}
+	}
+
+	[SecuritySafeCritical]
+	internal unsafe static string GetHandleTarget(NativeHandleSlot* h)
+	{
+		// The slot holds a GCHandle as a 64-bit integer. It must have been filled by AllocHandle
+		// before this is called.
+		IntPtr intPtr = new IntPtr(*(long*)h);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		return (string)gCHandle.Target;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static NativeHandleSlot* SetHandleTarget(NativeHandleSlot* h, string t)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)h);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Target = t;
+		return h;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void FreeHandle(NativeHandleSlot* h)
+	{
+		IntPtr intPtr = new IntPtr(*(long*)h);
+		GCHandle gCHandle = (GCHandle)intPtr;
+		gCHandle.Free();
+		*(long*)h = 0L;
+	}
+
+	[DebuggerStepThrough]
+	[SecuritySafeCritical]
+	internal unsafe static NativeHandleSlot* AllocHandle(NativeHandleSlot* h)
+	{
+		*(long*)h = ((IntPtr)GCHandle.Alloc(null)).ToInt64();
+		return h;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static ValueType GetStoredValue()
+	{
+		if (ExitListHead != null)
+		{
+			IntPtr intPtr = new IntPtr(ExitListHead);
+			return GCHandle.FromIntPtr(intPtr);
+		}
+		return null;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void ResetStoredHandle(object value)
+	{
+		ExitListHead = null;
+		StoreObjectHandle(value);
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool HasStoredObject()
+	{
+		int num;
+		if (GetStoredHandleTarget() == null)
+		{
+			num = 0;
+		}
+		else
+		{
+			num = 1;
+		}
+		return (byte)num != 0;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void EnterInitScope()
+	{
+		// The first entry creates a fresh lock object and resets the nesting count. Later entries
+		// only increase the count.
+		if (!HasStoredObject())
+		{
+			ResetStoredHandle(new object());
+			ExitListCount = 0;
+		}
+		ExitListCount++;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static void ExitInitScope()
+	{
+		// The stored handle is released when the last scope exits. Each EnterInitScope must be
+		// balanced by exactly one exit.
+		ExitListCount--;
+		if (ExitListCount == 0)
+		{
+			ReleaseStoredHandle();
+		}
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void LockStored()
+	{
+		Monitor.Enter(GetStoredHandleTarget());
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void UnlockStored()
+	{
+		Monitor.Exit(GetStoredHandleTarget());
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool TryLockStored()
+	{
+		bool result = false;
+		// Locking is skipped when no lock object exists, and the result tells the caller whether
+		// an unlock is owed.
+		if (HasStoredObject())
+		{
+			LockStored();
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool TryUnlockStored()
+	{
+		bool result = false;
+		if (HasStoredObject())
+		{
+			UnlockStored();
+			result = true;
+		}
+		return result;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal unsafe static bool EnsureStoredObject()
+	{
+		EnterInitScope();
+		return HasStoredObject();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static void ReleaseInitScope()
+	{
+		ExitInitScope();
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_m()
+	{
+		bool flag = true;
+		int result = 0;
+		if (EnsureStoredObject() == flag)
+		{
+			// 256 bytes hold 32 eight-byte function pointers, which matches the list size of 32.
+			// Begin and end start equal, so the list is empty.
+			IntPtr intPtr = Marshal.AllocHGlobal(256);
+			// The buffer address is stored encoded. Code that reads ModuleExitBegin has to decode
+			// it before use.
+			ModuleExitBegin = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			ModuleExitEnd = ModuleExitBegin;
+			ModuleExitListSize = 32uL;
+			result = 1;
+		}
+		return result;
+	}
+
+	[SecurityCritical]
+	[DebuggerStepThrough]
+	internal unsafe static int _initatexit_app_domain()
+	{
+		bool flag = true;
+		if (EnsureStoredObject() == flag)
+		{
+			// This is the same 256-byte, 32-entry layout as _initatexit_m. Unlike that method,
+			// this one returns 1 even when the stored object is missing.
+			IntPtr intPtr = Marshal.AllocHGlobal(256);
+			__onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
+			__onexitend_app_domain = __onexitbegin_app_domain;
+			__exit_list_size_app_domain = 32uL;
+		}
+		return 1;
+	}
+
+	[DebuggerStepThrough]
+	internal static ModuleHandle GetThisModuleHandle()
+	{
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
+	}
+
+	[DebuggerStepThrough]
+	[SecurityCritical]
+	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+	{
+		ModuleHandle num = GetThisModuleHandle();
+		// The argument carries a metadata method token, not a callable address. It is resolved
+		// against this module to get the real entry point.
+		RuntimeMethodHandle num2 = num.ResolveMethodHandle((int)(nint)methodToken);
+		IntPtr functionPointer = num2.GetFunctionPointer();
+		return (delegate*<void*>)functionPointer.ToPointer();
+	}
+}
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native SpatialElement object.</summary>
+	internal class SpatialElementProxy : ElementProxy
+	{
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(true);
+			// Finalization is suppressed only on the explicit disposal path, after subclasses have
+			// released their native data.
+			GC.SuppressFinalize(this);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>Dispose the object and all its owned entities</summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			// The return inside try still runs base.Dispose(true) through the finally. The code
+			// after the if block runs only on the finalizer path.
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
+
+namespace Autodesk.Revit.Proxy.DB.Architecture
+{
+	/// <summary>Proxy object for a native Room object.</summary>
+	internal class RoomProxy : SpatialElementProxy
+	{
+		internal unsafe RoomProxy(RoomElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
+		internal unsafe RoomProxy(RoomElem* @object)
+			: base(@object)
+		{
+		}
+
+		/// <summary>Return the native RoomElem object.</summary>
+		internal unsafe RoomElem* getRoomElem()
+		{
+			return getNativeObjectAsRoomElem();
+		}
+	}
+}
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native AreaElem object.</summary>
+	internal class AreaProxy : SpatialElementProxy
+	{
+		internal Autodesk.Revit.Proxy.DB.Architecture.RoomProxy m_pRoom;
+
+		/// <summary>Return the native AreaElem object.</summary>
+		internal unsafe RoomElem* getAreaElem()
+		{
+			return getNativeObjectAsRoomElem();
+		}
+	}
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct AString
+{
+	private long m_data;
+
+	[SpecialName]
+	public unsafe static void Destruct(AString* A_0)
+	{
+		Module1.DestroyAString(A_0);
+	}
+}
+
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+[NativeCppClass]
+internal struct ForgeTypeId
+{
+	private long m_data;
+
+	[SpecialName]
+	public unsafe static void Destruct(ForgeTypeId* A_0)
+	{
+		Module1.DestroyForgeTypeId(A_0);
+	}
+}
+
+namespace APIUnmanagedBoxes
+{
+	[StructLayout(LayoutKind.Sequential, Size = 8)]
+	[NativeCppClass]
+	internal struct NativeBox
+	{
+		private long m_data;
+
+		[SpecialName]
+		public unsafe static void AssignFrom(NativeBox* A_0, NativeBox* A_1)
+		{
+			// A null destination is skipped, while a null source is passed through unchanged.
+			if (A_0 != null)
+			{
+				Module1.AssignNativeBoxRef((NativeBoxRef*)A_0, (NativeBoxRef*)A_1);
+			}
+		}
+
+		[SpecialName]
+		public unsafe static void Destruct(NativeBox* A_0)
+		{
+			Module1.DestroyNativeBoxRef((NativeBoxRef*)A_0);
+		}
+	}
+}
+namespace std
+{
+	[NativeCppClass]
+	internal struct NativeSlot
+	{
+		[SpecialName]
+		public unsafe static void CopyFrom(NativeSlot* A_0, NativeSlot* A_1)
+		{
+		}
+	}
+}
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	internal partial class AreaSchemeProxy : ElementProxy
+	{
+		internal unsafe bool IsGrossBuildingArea
+		{
+			[return: MarshalAs(UnmanagedType.U1)]
+			get
+			{
+				// KeepAlive stops the proxy, and so the native area measure element, from being
+				// collected while the native call is still running.
+				bool result = Module1.IsAreaMeasureValid(getAreaMeasureElem());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		// Get the AreaMeasureElem object.
+		internal unsafe AreaMeasureElem* getNativeObjectAsAreaMeasureElem()
+		{
+			return getAreaMeasureElem();
+		}
+	}
+}
+
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native SpatialElementTag object.</summary>
+	internal class SpatialElementTagProxy : ElementProxy
+	{
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(true);
+			GC.SuppressFinalize(this);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>Dispose the object and all its owned entities</summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+	/// <summary>Proxy object for a native AreaTag object.</summary>
+	internal class AreaTagProxy : SpatialElementTagProxy
+	{
+		internal unsafe AreaTagProxy(SpatialElementTag* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
+		internal unsafe AreaTagProxy(SpatialElementTag* @object)
+			: base(@object)
+		{
+		}
+
+		private protected unsafe SpatialElementTag* getAreaTag()
+		{
+			return getNativeObjectAsSpatialElementTag();
+		}
+	}
+	internal class LocationPointImplRoom : LocationPointImpl
+	{
+		public LocationPointImplRoom(LocationProxy pLocation)
+			: base(pLocation)
+		{
+		}
+	}
+	internal class LocationPointImplRoomTag : LocationPointImpl
+	{
+		public LocationPointImplRoomTag(LocationProxy pLocation)
+			: base(pLocation)
+		{
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB.Architecture
+{
+	/// <summary>Proxy object for a native RoomTag object.</summary>
+	internal class RoomTagProxy : SpatialElementTagProxy
+	{
+		internal unsafe RoomTagProxy(SpatialElementTag* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
+		internal unsafe RoomTagProxy(SpatialElementTag* @object)
+			: base(@object)
+		{
+		}
+
+		private protected unsafe SpatialElementTag* getRoomTag()
+		{
+			return getNativeObjectAsSpatialElementTag();
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native PlanCircuit object.</summary>
+	internal class PlanCircuitProxy : APIObjectProxy
+	{
+		private unsafe ADocument* m_pADocument;
+
+		private unsafe PlanCircuit* m_pPlanCircuit;
+
+		private unsafe ElementId* m_levelId;
+
+		private unsafe ElementId* m_phaseId;
+
+		private unsafe CircuitId* m_CircuitId;
+
+		/// <summary>Construct a PlanCircuitProxy given the value of PlanCircuit, and identify if the native object is owned by the PlanCircuitProxy.</summary>
+		internal unsafe PlanCircuitProxy(PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(0L, owned)
+		{
+			bool num = true;
+			m_pPlanCircuit = @object;
+			bool flag = false;
+			try
+			{
+				// Only the non-owning form is accepted here, so owned=true throws before the proxy
+				// is fully built, and the finally block below then disposes the base.
+				if (num == owned)
+				{
+					Exceptions.FunctionIdProxy A_0 = new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 35, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::PlanCircuitProxy");
+					string A_ = "Illegal use of owned=true for the construction of the API object.";
+					throw new Exceptions.InvalidOperationExceptionProxy(A_0, A_);
+				}
+				flag = true;
+			}
+			finally
+			{
+				// The flag stays false when the body throws, so the base is disposed only on the
+				// failure path and a half-built proxy does not keep its base resources.
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>Construct a PlanCircuitProxy given the native PlanCircuit.</summary>
+		internal unsafe PlanCircuitProxy(PlanCircuit* pPlanCircuit)
+			: base(0L)
+		{
+			m_pPlanCircuit = pPlanCircuit;
+			bool flag = false;
+			try
+			{
+				// The circuit id gets its own native block, and the proxy owns it.
+				// ReleaseUnmanagedResources frees it through ReleaseLargeBlock, the same family
+				// that allocated it.
+				CircuitId* ptr = (CircuitId*)Module1.AllocateLargeBlock(4uL);
+				bool flag2 = false;
+				CircuitId* num;
+				try
+				{
+					if (ptr != null)
+					{
+						num = Module1.GetPlanCircuitId(getPlanCircuit(), ptr);
+						flag2 = true;
+					}
+					else
+					{
+						// If the allocation returned null, m_CircuitId stays null and no id is
+						// queried.
+						num = null;
+						flag2 = true;
+					}
+				}
+				finally
+				{
+					// Reached without flag2 set only if GetPlanCircuitId throws. The fresh block
+					// is then handed to the unwind helper with ReleaseLargeBlock, so it is
+					// released instead of being stored.
+					if (!flag2)
+					{
+						Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ReleaseLargeBlock), ptr);
+					}
+				}
+				m_CircuitId = num;
+				// KeepAlive keeps this proxy reachable until the native id has been stored in the
+				// field.
+				GC.KeepAlive(this);
+				flag = true;
+			}
+			finally
+			{
+				if (!flag)
+				{
+					base.Dispose(true);
+				}
+			}
+		}
+
+		/// <summary>Cleans up all references to the native API. Before releasing PlanCircuitProxy, this method will be called to release all resource unmanaged resources obtained from the native API.</summary>
+		public override unsafe void ReleaseUnmanagedResources()
+		{
+			// Each block is freed with the same family that allocated it: ElementIds use
+			// ReleaseBlock and the circuit id uses ReleaseLargeBlock. Every pointer is nulled
+			// afterwards, so a second call passes null rather than a freed address.
+			Module1.ReleaseBlock(m_levelId);
+			m_levelId = null;
+			Module1.ReleaseLargeBlock(m_CircuitId);
+			m_CircuitId = null;
+			Module1.ReleaseBlock(m_phaseId);
+			m_phaseId = null;
+			base.ReleaseUnmanagedResources();
+		}
+
+		/// <summary>
+		/// Compare current phase's stack order with other phase defination.
+		/// </summary>
+		internal unsafe int CompareTo(PlanCircuitProxy otherDef)
+		{
+			// A null argument sorts before this instance, so a non-null circuit always compares
+			// greater than null.
+			if ((object)otherDef == null)
+			{
+				return 1;
+			}
+			ElementId* phaseId = otherDef.getPhaseId();
+			ElementId* ptr;
+			CircuitId* otherId;
+			CircuitId* thisId;
+			ElementId* ptr2;
+			// Phase order is checked first. Circuit ids are compared only when ElementIdsOrdered
+			// holds for the other phase against this phase.
+			if (Module1.ElementIdsOrdered(phaseId, ptr2 = getPhaseId()))
+			{
+				otherId = otherDef.getCircuitId();
+				// The "differ" test is tried before the "equal" test. A pair that passes neither
+				// falls through to 1.
+				if (Module1.CircuitIdsDiffer(otherId, thisId = getCircuitId()))
+				{
+					GC.KeepAlive(this);
+					return -1;
+				}
+				otherId = otherDef.getCircuitId();
+				if (Module1.CircuitIdsEqual(otherId, thisId = getCircuitId()))
+				{
+					GC.KeepAlive(this);
+					return 0;
+				}
+				return 1;
+			}
+			// When the phase order test fails, equal phase ids give -1 and anything else gives 1.
+			if (Module1.ElementIdsEqualByValue(phaseId = otherDef.getPhaseId(), ptr = getPhaseId()))
+			{
+				GC.KeepAlive(this);
+				return -1;
+			}
+			return 1;
+		}
+
+		/// <summary>Get underlying native type as a native object.</summary>
+		internal unsafe PlanCircuit* getPlanCircuit()
+		{
+			PlanCircuit* ptr = m_pPlanCircuit;
+			// A null circuit pointer throws InvalidOperationExceptionProxy, so callers never
+			// receive a null PlanCircuit from this getter.
+			if (ptr == null)
+			{
+				Exceptions.FunctionIdProxy A_0 = new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 68, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::getPlanCircuit");
+				string A_ = "This Circuit does not exist!";
+				throw new Exceptions.InvalidOperationExceptionProxy(A_0, A_);
+			}
+			return ptr;
+		}
+
+		// Get the PlanCircuit object.
+		internal unsafe PlanCircuit* getNativeObjectAsPlanCircuit()
+		{
+			return getPlanCircuit();
+		}
+
+		internal unsafe CircuitId* getCircuitId()
+		{
+			return m_CircuitId;
+		}
+
+		internal unsafe ElementId* getLevelId()
+		{
+			return m_levelId;
+		}
+
+		internal unsafe ElementId* getPhaseId()
+		{
+			return m_phaseId;
+		}
+
+		/// <summary>Set the mother ADocument which belongs to.</summary>
+		internal unsafe void setADocument(ADocument* pADoc)
+		{
+			m_pADocument = pADoc;
+		}
+
+		/// <summary>Get the available ADocument which is valid.</summary>
+		internal unsafe ADocument* getADocument()
+		{
+			return m_pADocument;
+		}
+	}
+}
+namespace Autodesk.Revit
+{
+	internal class WeakPointerHolder : IDisposable
+	{
+		private unsafe WeakPointerBlock* m_weakPtr;
+
+		private void OnDispose()
+		{
+			deleteWeakPointer();
+		}
+
+		private void OnFinalize()
+		{
+			deleteWeakPointer();
+		}
+
+		internal unsafe PlanTopology* getValidPtr()
+		{
+			// Both the weak pointer block and the resolved PlanTopology are validated before the
+			// pointer is returned. A stale or deleted target is caught here and never reaches
+			// callers.
+			Module1.validateManagedInstance(m_weakPtr);
+			PlanTopology* ptr = (PlanTopology*)Module1.GetProxyTarget((ProxyLink*)m_weakPtr);
+			Module1.validateNativeInstance(ptr);
+			GC.KeepAlive(this);
+			return ptr;
+		}
+
+		private unsafe void deleteWeakPointer()
+		{
+			try
+			{
+				WeakPointerBlock* ptr = m_weakPtr;
+				if (ptr != null)
+				{
+					void* num = Module1.DeleteWeakPointerBlock(ptr, 1u);
+				}
+			}
+			finally
+			{
+				// The field is cleared in a finally, so the block is never deleted twice even if
+				// DeleteWeakPointerBlock throws.
+				m_weakPtr = null;
+			}
+		}
+
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			// Both branches delete the weak pointer, because the holder owns only that native
+			// block and no managed members.
+			if (A_0)
+			{
+				deleteWeakPointer();
+				return;
+			}
+			deleteWeakPointer();
+		}
+
+		public void Dispose()
+		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
+			GC.KeepAlive(this);
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native PlanTopology object.</summary>
+	internal class PlanTopologyProxy : APIObjectProxy
+	{
+		internal unsafe ADocument* m_pADoc;
+
+		private readonly WeakPointerHolder m_pPlanTopology;
+
+		private unsafe ElementId* m_phaseId;
+
+		/// <summary>Set the mother ADocument which belongs to.</summary>
+		internal unsafe void setADocument(ADocument* pADoc)
+		{
+			m_pADoc = pADoc;
+		}
+
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(disposing: true);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(disposing: false);
+		}
+
+		/// <summary>Releases unmanaged resources and (optionally) performs other cleanup operations before the <see cref="T:Autodesk.Revit.Proxy.DB.PlanTopologyProxy" /> is reclaimed by garbage collection.</summary>
+		protected virtual unsafe void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			ElementId* ptr = m_phaseId;
+			if (ptr != null)
+			{
+				// On explicit disposal the phase id is freed at once. From the finalizer it goes
+				// to the application's discarded-objects hospice when an application exists.
+				// Otherwise it is freed directly only if the module is still initialized, and it
+				// is left alone when neither holds.
+				if (disposing)
+				{
+					Module1.ReleaseBlock(ptr);
+				}
+				else if (Module1.GetRevitApplication() != null)
+				{
+					Module1.DiscardElementId(Module1.CreateDiscardedObjectsHospice(Module1.GetRevitApplication()), m_phaseId);
+				}
+				else if (Module1.IsInitialized())
+				{
+					Module1.ReleaseBlock(m_phaseId);
+				}
+				// Nulling the field makes a repeated release skip the block.
+				m_phaseId = null;
+			}
+			base.ReleaseUnmanagedResources();
+		}
+
+		// Get the underlying native PlanTopology object.
+		internal unsafe PlanTopology* getNativeObjectAsPlanTopology()
+		{
+			PlanTopology* validPtr = m_pPlanTopology.getValidPtr();
+			GC.KeepAlive(this);
+			return validPtr;
+		}
+
+		// Get the underlying phase id.
+		internal unsafe ElementId* getPhaseId()
+		{
+			return m_phaseId;
+		}
+
+		private unsafe PlanTopology* getPlanTopology()
+		{
+			return getNativeObjectAsPlanTopology();
+		}
+
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					// The nested finally runs base disposal and then the weak-pointer holder's
+					// disposal, even if one of them throws. The finalizer path below never touches
+					// m_pPlanTopology, because it is a managed object.
+					try
+					{
+						base.Dispose(true);
+					}
+					finally
+					{
+						m_pPlanTopology.Dispose();
+					}
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB.Mechanical
+{
+	/// <summary>Proxy object for a native Space object.</summary>
+	internal class SpaceProxy : SpatialElementProxy
+	{
+		internal Autodesk.Revit.Proxy.DB.Architecture.RoomProxy m_pRoom;
+
+		/// <summary>Return the native SpaceElem object.</summary>
+		internal unsafe RoomElem* getSpaceElem()
+		{
+			return getNativeObjectAsRoomElem();
+		}
+	}
+	/// <summary>Proxy object for a native SpaceTag object.</summary>
+	internal class SpaceTagProxy : SpatialElementTagProxy
+	{
+		internal unsafe SpaceTagProxy(SpatialElementTag* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
+		internal unsafe SpaceTagProxy(SpatialElementTag* @object)
+			: base(@object)
+		{
+		}
+
+		private protected unsafe SpatialElementTag* getSpaceTag()
+		{
+			return getNativeObjectAsSpatialElementTag();
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB.Architecture
+{
+	/// <summary>Proxy object for a native RoomFilter object.</summary>
+	internal class RoomFilterProxy : ElementSlowFilterProxy
+	{
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(true);
+			GC.SuppressFinalize(this);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>Dispose the object and all its owned entities</summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB.Mechanical
+{
+	/// <summary>Proxy object for a native SpaceFilter object.</summary>
+	internal class SpaceFilterProxy : ElementSlowFilterProxy
+	{
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(true);
+			GC.SuppressFinalize(this);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>Dispose the object and all its owned entities</summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
+namespace Autodesk.Revit.Proxy.DB
+{
+	/// <summary>Proxy object for a native AreaFilter object.</summary>
+	internal class AreaFilterProxy : ElementSlowFilterProxy
+	{
+		private void OnDispose()
+		{
+			ReleaseUnmanagedResources(true);
+			GC.SuppressFinalize(this);
+		}
+
+		private void OnFinalize()
+		{
+			ReleaseUnmanagedResources(false);
+		}
+
+		internal virtual void ReleaseUnmanagedResources([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+		}
+
+		/// <summary>Dispose the object and all its owned entities</summary>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		{
+			if (A_0)
+			{
+				try
+				{
+					OnDispose();
+					return;
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			try
+			{
+				OnFinalize();
+			}
+			finally
+			{
+				base.Dispose(false);
+			}
+		}
+	}
+}
