@@ -1008,12 +1008,12 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// hjo may leave managedObj null. Only a non-null face is marked read-only, so faces built from
+    /// ConvertNativeToFaceProxy may leave managedObj null. Only a non-null face is marked read-only, so faces built from
     /// native geometry cannot be edited through the proxy.
     /// </summary>
     internal static unsafe void ConvertGFaceToFaceProxy(GFace* nativeObj, ref Autodesk.Revit.Proxy.DB.FaceProxy managedObj)
     {
-        hjo(nativeObj, ref managedObj);
+        ConvertNativeToFaceProxy(nativeObj, ref managedObj);
         if (managedObj != null)
         {
             managedObj.SetReadOnlyInternal(true);

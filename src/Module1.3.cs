@@ -3,7 +3,6 @@ using Autodesk.Revit.Proxy.DB;
 using Autodesk.Revit.Proxy.DB.Analysis;
 using Autodesk.Revit.Proxy.DB.Mechanical;
 using CoordinateSystems;
-using crs_impl;
 using std;
 
 internal unsafe partial class Module1
@@ -67,7 +66,7 @@ internal unsafe partial class Module1
     }
     internal static void ToNativeString(ref string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        ConvertStringToNative(managedObj, nativeObj, convParam);
+        InitAString(nativeObj, managedObj);
     }
     internal static void ToNativeGenericZoneDomainData(ref GenericZoneDomainDataProxy managedObj, GenericZoneDomainData** nativeObj, ManagedProxyToNativeParameter convParam)
     {
@@ -430,7 +429,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ToNativeString(string managedObj, AString* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_astring __unnamed003)
     {
-        ConvertStringToNative(managedObj, nativeObj, convParam);
+        InitAString(nativeObj, managedObj);
     }
     internal static void ToNativeGenericZoneDomainData(ref GenericZoneDomainDataProxy managedObj, GenericZoneDomainData** nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_refclass __unnamed003)
     {

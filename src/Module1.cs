@@ -1,6 +1,7 @@
+using APIUnmanagedBoxes;
 using Autodesk;
-using Autodesk.Revit.Exceptions;
 using RevitAPINative;
+using std;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
@@ -13,8 +14,8 @@ internal unsafe partial class Module1
     /// Only the leading int is written; the rest of the object is left as it was.
     /// </summary>
     internal static EoaType* SetTypeValue(EoaType* h, int type) { *((int*)h) = type; return h; }
-    internal static void ReleaseProxyLinkFy(fy* h) { iiq(((ProxyLink*)h)); }
-    internal static void ReleaseProxyLinkFz(fz* h) { iiq(((ProxyLink*)h)); }
+    internal static void ReleaseProxyLinkFy(fy* h) { ReleaseProxyLink(((ProxyLink*)h)); }
+    internal static void ReleaseProxyLinkFz(fz* h) { ReleaseProxyLink(((ProxyLink*)h)); }
     internal static fz* CopyAssignFz(fz* h, fz* other) { gdi(((fy*)h), ((fy*)other)); return h; }
     [SpecialName]
     internal static ElementIterationOptions* CopyAssignIterationOptions(ElementIterationOptions* h, ElementIterationOptions* rhs) { *((int*)h) = (*((int*)rhs)); return h; }
@@ -109,7 +110,6 @@ internal unsafe partial class Module1
     internal static void ConstructNodePointer(std.nn** _Obj, std.nn** h) { *((long*)_Obj) = *((long*)h); }
     internal static std.ng* IdentityNgAlt(std.ng* _Val) { return _Val; }
     internal static std.gs* AsGsFromNd(std.nd* h) { return ((std.gs*)h); }
-    internal static ElementId* IdentityElementId(ElementId* _Val) { return _Val; }
     internal static void CopyNodePointer(std.nn** _Obj, std.nn** h) { *((long*)_Obj) = *((long*)h); }
     /// <summary>
     /// The first 8 bytes of the container are passed as its head node.
@@ -236,15 +236,15 @@ internal unsafe partial class Module1
     internal static void NoOpFree(void* pointer) {}
     internal static PlanTopology* GetPlanTopology(WeakPointerBlock* h) { return ((PlanTopology*)GetProxyTarget(((ProxyLink*)h))); }
     /// <summary>
-    /// A null topology clears the link. Otherwise the pointer is converted through iii before it is
+    /// A null topology clears the link. Otherwise the pointer is converted through AddReference before it is
     /// linked.
     /// </summary>
-    internal static WeakPointerBlock* SetPlanTopology(WeakPointerBlock* h, PlanTopology* ptr) { ReferenceableClass* value; if (ptr != null) { value = iii((ReferenceableClass*)ptr); } else { value = ((ReferenceableClass*)0); } iij(((ProxyLink*)h), value); return h; }
+    internal static WeakPointerBlock* SetPlanTopology(WeakPointerBlock* h, PlanTopology* ptr) { ReferenceableClass* value; if (ptr != null) { value = AddReference((ReferenceableClass*)ptr); } else { value = ((ReferenceableClass*)0); } SetProxyTarget(((ProxyLink*)h), value); return h; }
     /// <summary>
     /// Only bit 1 frees the 8-byte block; the proxy link is always released first.
     /// </summary>
-    internal static void* DeleteProxyLinkAih(WeakPointerBlock* h, uint flags) { iiq(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete((void*)h, 8ul); } return h; }
-    internal static void ReleaseProxyLinkAih(WeakPointerBlock* h) { iiq(((ProxyLink*)h)); }
+    internal static void* DeleteProxyLinkAih(WeakPointerBlock* h, uint flags) { ReleaseProxyLink(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete((void*)h, 8ul); } return h; }
+    internal static void ReleaseProxyLinkAih(WeakPointerBlock* h) { ReleaseProxyLink(((ProxyLink*)h)); }
     internal static void @delete(void* pointer, void* place, c.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, c.__clr_placement_new_t tag) { return _Where; }
     internal static void @delete(void* pointer, void* place, l.__clr_placement_new_t tag) {}
@@ -335,7 +335,6 @@ internal unsafe partial class Module1
     internal static void DestroyExceptionPtr(std.exception_ptr* h) { __ExceptionPtrDestroy(((void*)h)); }
     [SpecialName]
     internal static NativeSlot* CopyAssignNativeSlot(NativeSlot* h, NativeSlot* other) { return h; }
-    internal static void* AllocateBytes(ulong _Bytes) { return @new(_Bytes); }
     internal static void SwapContainerProxies(std._Container_base0* h, std._Container_base0* other) {}
     internal static void AllocContainerProxy(std._Container_base0* h, std._Fake_allocator* allocator) {}
     internal static std._Iterator_base12* CopyAssignIteratorBase(std._Iterator_base12* h, std._Iterator_base12* _Right) { *((long*)h) = (*((long*)_Right)); return h; }

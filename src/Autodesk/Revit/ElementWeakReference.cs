@@ -31,7 +31,7 @@ namespace Autodesk.Revit
                 global::LongBlockEightE* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.hsp(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseBhr(weakPtr, 1u);
                 }
             }
             finally

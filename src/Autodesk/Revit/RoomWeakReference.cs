@@ -31,7 +31,7 @@ namespace Autodesk.Revit
                 global::LongBlockEightC* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.hsv(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseBhmLink(weakPtr, 1u);
                 }
             }
             finally

@@ -30,7 +30,7 @@ namespace Autodesk.Revit
                 global::LongBlockEightB* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.hst(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseBhnLink(weakPtr, 1u);
                 }
             }
             finally
