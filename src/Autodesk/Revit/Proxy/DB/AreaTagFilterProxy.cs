@@ -6,6 +6,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class AreaTagFilterProxy : ElementSlowFilterProxy
     {
+        internal unsafe AreaTagFilterProxy(global::AreaTagFilter* @object, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+
+        }
+
         private unsafe void DestroyProxy()
         {
             this.ReleaseUnmanagedResources(true);

@@ -6,6 +6,11 @@ namespace Autodesk.Revit.Proxy.DB
     /// </summary>
     internal class AreaVolumeSettingsProxy : ElementProxy
     {
+        internal unsafe AreaVolumeSettingsProxy(global::AreaSettingsElem* @object, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((global::AObject*)@object, owned)
+        {
+
+        }
+
         private unsafe void DestroyProxy()
         {
             this.ReleaseUnmanagedResources(true);

@@ -279,6 +279,21 @@ namespace Autodesk.Revit.Proxy.DB
 	/// <summary>Proxy object for a native SpatialElement object.</summary>
 	internal class SpatialElementProxy : ElementProxy
 	{
+		internal unsafe SpatialElementProxy(RoomElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((AObject*)@object, owned)
+		{
+		}
+
+		internal unsafe SpatialElementProxy(RoomElem* @object)
+			: base((AObject*)@object)
+		{
+		}
+
+		internal unsafe RoomElem* getNativeObjectAsRoomElem()
+		{
+			return (RoomElem*)getValidObject();
+		}
+
 		private void OnDispose()
 		{
 			ReleaseUnmanagedResources(true);
@@ -353,6 +368,11 @@ namespace Autodesk.Revit.Proxy.DB
 	/// <summary>Proxy object for a native AreaElem object.</summary>
 	internal class AreaProxy : SpatialElementProxy
 	{
+		internal unsafe AreaProxy(RoomElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
 		internal Autodesk.Revit.Proxy.DB.Architecture.RoomProxy m_pRoom;
 
 		/// <summary>Return the native AreaElem object.</summary>
@@ -403,14 +423,14 @@ namespace APIUnmanagedBoxes
 			// A null destination is skipped, while a null source is passed through unchanged.
 			if (A_0 != null)
 			{
-				Module1.AssignNativeBoxRef((NativeBoxRef*)A_0, (NativeBoxRef*)A_1);
+				Module1.CopyAssignGcHandle((NativeBoxRef*)A_0, (NativeBoxRef*)A_1);
 			}
 		}
 
 		[SpecialName]
 		public unsafe static void Destruct(NativeBox* A_0)
 		{
-			Module1.DestroyNativeBoxRef((NativeBoxRef*)A_0);
+			Module1.FreeGcHandle((NativeBoxRef*)A_0);
 		}
 	}
 }
@@ -456,6 +476,21 @@ namespace Autodesk.Revit.Proxy.DB
 	/// <summary>Proxy object for a native SpatialElementTag object.</summary>
 	internal class SpatialElementTagProxy : ElementProxy
 	{
+		internal unsafe SpatialElementTagProxy(SpatialElementTag* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base((AObject*)@object, owned)
+		{
+		}
+
+		internal unsafe SpatialElementTagProxy(SpatialElementTag* @object)
+			: base((AObject*)@object)
+		{
+		}
+
+		internal unsafe SpatialElementTag* getNativeObjectAsSpatialElementTag()
+		{
+			return (SpatialElementTag*)getValidObject();
+		}
+
 		private void OnDispose()
 		{
 			ReleaseUnmanagedResources(true);
@@ -635,6 +670,10 @@ namespace Autodesk.Revit.Proxy.DB
 					}
 				}
 				m_CircuitId = num;
+				// The level and phase ids are read the same way, each into its own block that
+				// ReleaseUnmanagedResources frees through ReleaseBlock.
+				m_levelId = Module1.GetPlanCircuitLevelId(getPlanCircuit(), (ElementId*)Module1.@new(8uL));
+				m_phaseId = Module1.GetPlanCircuitPhaseId(getPlanCircuit(), (ElementId*)Module1.@new(8uL));
 				// KeepAlive keeps this proxy reachable until the native id has been stored in the
 				// field.
 				GC.KeepAlive(this);
@@ -764,6 +803,11 @@ namespace Autodesk.Revit
 	{
 		private unsafe WeakPointerBlock* m_weakPtr;
 
+		internal unsafe WeakPointerHolder(PlanTopology* pPlanTopology)
+		{
+			m_weakPtr = Module1.SetPlanTopology((WeakPointerBlock*)Module1.@new(8uL), pPlanTopology);
+		}
+
 		private void OnDispose()
 		{
 			deleteWeakPointer();
@@ -793,7 +837,7 @@ namespace Autodesk.Revit
 				WeakPointerBlock* ptr = m_weakPtr;
 				if (ptr != null)
 				{
-					void* num = Module1.DeleteWeakPointerBlock(ptr, 1u);
+					void* num = Module1.DeleteProxyLinkAih(ptr, 1u);
 				}
 			}
 			finally
@@ -834,6 +878,15 @@ namespace Autodesk.Revit.Proxy.DB
 		private readonly WeakPointerHolder m_pPlanTopology;
 
 		private unsafe ElementId* m_phaseId;
+
+		/// <summary>Construct a PlanTopologyProxy given the native PlanTopology and the id of its phase, which the proxy keeps in its own block.</summary>
+		internal unsafe PlanTopologyProxy(PlanTopology* pPlanTopology, ElementId phaseId)
+			: base(0L)
+		{
+			m_pPlanTopology = new WeakPointerHolder(pPlanTopology);
+			m_phaseId = (ElementId*)Module1.@new(8uL);
+			*m_phaseId = phaseId;
+		}
 
 		/// <summary>Set the mother ADocument which belongs to.</summary>
 		internal unsafe void setADocument(ADocument* pADoc)
@@ -938,6 +991,11 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
 	/// <summary>Proxy object for a native Space object.</summary>
 	internal class SpaceProxy : SpatialElementProxy
 	{
+		internal unsafe SpaceProxy(RoomElem* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
 		internal Autodesk.Revit.Proxy.DB.Architecture.RoomProxy m_pRoom;
 
 		/// <summary>Return the native SpaceElem object.</summary>
@@ -970,6 +1028,11 @@ namespace Autodesk.Revit.Proxy.DB.Architecture
 	/// <summary>Proxy object for a native RoomFilter object.</summary>
 	internal class RoomFilterProxy : ElementSlowFilterProxy
 	{
+		internal unsafe RoomFilterProxy(RoomFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
 		private void OnDispose()
 		{
 			ReleaseUnmanagedResources(true);
@@ -1016,6 +1079,11 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
 	/// <summary>Proxy object for a native SpaceFilter object.</summary>
 	internal class SpaceFilterProxy : ElementSlowFilterProxy
 	{
+		internal unsafe SpaceFilterProxy(SpaceFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
 		private void OnDispose()
 		{
 			ReleaseUnmanagedResources(true);
@@ -1062,6 +1130,11 @@ namespace Autodesk.Revit.Proxy.DB
 	/// <summary>Proxy object for a native AreaFilter object.</summary>
 	internal class AreaFilterProxy : ElementSlowFilterProxy
 	{
+		internal unsafe AreaFilterProxy(AreaFilter* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
+			: base(@object, owned)
+		{
+		}
+
 		private void OnDispose()
 		{
 			ReleaseUnmanagedResources(true);

@@ -8,6 +8,11 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
     /// </summary>
     internal class GenericZoneProxy : ElementProxy
     {
+        internal unsafe GenericZoneProxy(global::GenericZone* @object, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base((global::AObject*)@object, owned)
+        {
+
+        }
+
         private unsafe void DestroyProxy()
         {
             this.ReleaseUnmanagedResources(true);

@@ -8,6 +8,11 @@ namespace Autodesk.Revit.Proxy.DB.Architecture
     /// </summary>
     internal class RoomTagFilterProxy : ElementSlowFilterProxy
     {
+        internal unsafe RoomTagFilterProxy(global::RoomTagFilter* @object, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+
+        }
+
         private unsafe void DestroyProxy()
         {
             this.ReleaseUnmanagedResources(true);

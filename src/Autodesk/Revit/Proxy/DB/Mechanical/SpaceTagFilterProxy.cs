@@ -8,6 +8,11 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
     /// </summary>
     internal class SpaceTagFilterProxy : ElementSlowFilterProxy
     {
+        internal unsafe SpaceTagFilterProxy(global::SpaceTagFilter* @object, [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool owned) : base(@object, owned)
+        {
+
+        }
+
         private unsafe void DestroyProxy()
         {
             this.ReleaseUnmanagedResources(true);
