@@ -133,7 +133,7 @@ internal unsafe partial class Module1
     {
         if (p == null)
         {
-            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 137, "validateManagedInstance"), "Cannot access disposed object of type PlanTopology.");
+            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 136, "validateManagedInstance"), "Cannot access disposed object of type PlanTopology.");
         }
     }
 
@@ -141,16 +141,8 @@ internal unsafe partial class Module1
     {
         if (p == null)
         {
-            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 145, "validateNativeInstance"), "Cannot access disposed object of type PlanTopology.");
+            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 144, "validateNativeInstance"), "Cannot access disposed object of type PlanTopology.");
         }
-    }
-
-    /// <summary>A fresh 8-byte link slot that holds its own reference on target (none for null).</summary>
-    internal static void* NewProxyLink(ReferenceableClass* target)
-    {
-        ProxyLink* link = (ProxyLink*)@new(8ul);
-        SetProxyTarget(link, target != null ? AddReference(target) : null);
-        return link;
     }
 }
 

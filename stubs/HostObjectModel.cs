@@ -162,25 +162,14 @@ internal unsafe partial class Module1
     private static long s_roomElemClass;
     private static long s_spatialElementTagClass;
 
-    /// <summary>
-    /// Allocates the block on first use; a thread that loses the race frees its own block, so
-    /// every caller sees the same address for the life of the process.
-    /// </summary>
+    /// <summary>Allocates the block on first use; every caller then sees the same address.</summary>
     private static void* StaticBlock(ref long slot, ulong size)
     {
-        long current = Volatile.Read(ref slot);
-        if (current != 0)
+        if (slot == 0)
         {
-            return (void*)current;
+            slot = (long)NativeMemory.AllocZeroed((nuint)size);
         }
-        void* fresh = NativeMemory.AllocZeroed((nuint)size);
-        long winner = Interlocked.CompareExchange(ref slot, (long)fresh, 0L);
-        if (winner != 0)
-        {
-            NativeMemory.Free(fresh);
-            return (void*)winner;
-        }
-        return fresh;
+        return (void*)slot;
     }
 
     /// <summary>The runtime class of RoomElem.</summary>

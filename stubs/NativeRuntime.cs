@@ -109,38 +109,17 @@ internal unsafe partial class Module1
 
     // ---- Win32 -----------------------------------------------------------------------------
 
-    private static long s_pointerCookie;
-
-    private static ulong PointerCookie()
-    {
-        long cookie = Volatile.Read(ref s_pointerCookie);
-        if (cookie == 0)
-        {
-            long fresh = System.Random.Shared.NextInt64() | 1L;
-            long winner = Interlocked.CompareExchange(ref s_pointerCookie, fresh, 0L);
-            cookie = winner != 0 ? winner : fresh;
-        }
-        return (ulong)cookie;
-    }
+    private static readonly ulong s_pointerCookie = (ulong)System.Random.Shared.NextInt64() | 1ul;
 
     /// <summary>XOR with a per-process random cookie; DecodePointer undoes it.</summary>
-    internal static void* EncodePointer(void* pointer) { return (void*)((ulong)pointer ^ PointerCookie()); }
+    internal static void* EncodePointer(void* pointer) { return (void*)((ulong)pointer ^ s_pointerCookie); }
 
-    internal static void* DecodePointer(void* pointer) { return (void*)((ulong)pointer ^ PointerCookie()); }
+    internal static void* DecodePointer(void* pointer) { return (void*)((ulong)pointer ^ s_pointerCookie); }
 
-    /// <summary>
-    /// A critical section here is 8 bytes holding a GCHandle of a lock object. A zero slot is
-    /// initialised on first use, so a zeroed block works as a critical section.
-    /// </summary>
+    /// <summary>A critical section here is 8 bytes holding a GCHandle of a lock object.</summary>
     private static object CriticalSectionLock(_RTL_CRITICAL_SECTION* cs)
     {
-        long handle = Volatile.Read(ref *(long*)cs);
-        if (handle == 0)
-        {
-            SpinCriticalSection(cs, 0u, 0u);
-            handle = Volatile.Read(ref *(long*)cs);
-        }
-        return GCHandle.FromIntPtr((nint)handle).Target;
+        return GCHandle.FromIntPtr((nint)(*(long*)cs)).Target;
     }
 
     internal static void EnterCriticalSection(_RTL_CRITICAL_SECTION* cs) { Monitor.Enter(CriticalSectionLock(cs)); }
@@ -157,16 +136,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Initialises the critical section (the spin count and flags have no meaning here). A slot
-    /// that already holds a lock keeps it. Returns nonzero on success.
+    /// Initialises the critical section (the spin count and flags have no meaning here). Returns
+    /// nonzero on success.
     /// </summary>
     internal static int SpinCriticalSection(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
     {
-        GCHandle fresh = GCHandle.Alloc(new object());
-        if (Interlocked.CompareExchange(ref *(long*)cs, (long)GCHandle.ToIntPtr(fresh), 0L) != 0)
-        {
-            fresh.Free();
-        }
+        *(long*)cs = (long)GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
         return 1;
     }
 

@@ -58,3 +58,14 @@ namespace Autodesk.Revit
         }
     }
 }
+
+internal unsafe partial class Module1
+{
+    /// <summary>A fresh 8-byte link slot that holds its own reference on target (none for null).</summary>
+    internal static void* NewProxyLink(ReferenceableClass* target)
+    {
+        ProxyLink* link = (ProxyLink*)@new(8ul);
+        SetProxyTarget(link, target != null ? AddReference(target) : null);
+        return link;
+    }
+}

@@ -37,7 +37,7 @@ namespace Autodesk.Revit.Proxy.DB
             global::AObject* validObject = this.m_pOwnedObject != null ? this.m_pOwnedObject : this.m_wpRefObject.getValidPtr();
             if (validObject == null)
             {
-                throw new InvalidObjectExceptionProxy(new FunctionIdProxy("ElementProxy.cs", 44, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), "Cannot access disposed object of type Element.");
+                throw new InvalidObjectExceptionProxy(new FunctionIdProxy("ElementProxy.cs", 40, "Autodesk::Revit::Proxy::DB::ElementProxy::getValidObject"), "Cannot access disposed object of type Element.");
             }
             global::System.GC.KeepAlive(this);
             return validObject;
