@@ -1008,8 +1008,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// ConvertNativeToFaceProxy may leave managedObj null. Only a non-null face is marked read-only, so faces built from
-    /// native geometry cannot be edited through the proxy.
+    /// ConvertNativeToFaceProxy may leave managedObj null. Only a non-null face is marked read-only,
+    /// so faces built from native geometry cannot be edited through the proxy.
     /// </summary>
     internal static unsafe void ConvertGFaceToFaceProxy(GFace* nativeObj, ref Autodesk.Revit.Proxy.DB.FaceProxy managedObj)
     {

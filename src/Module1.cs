@@ -236,8 +236,8 @@ internal unsafe partial class Module1
     internal static void NoOpFree(void* pointer) {}
     internal static PlanTopology* GetPlanTopology(WeakPointerBlock* h) { return ((PlanTopology*)GetProxyTarget(((ProxyLink*)h))); }
     /// <summary>
-    /// A null topology clears the link. Otherwise the pointer is converted through AddReference before it is
-    /// linked.
+    /// A null topology clears the link. Otherwise the pointer is converted through AddReference
+    /// before it is linked.
     /// </summary>
     internal static WeakPointerBlock* SetPlanTopology(WeakPointerBlock* h, PlanTopology* ptr) { ReferenceableClass* value; if (ptr != null) { value = AddReference((ReferenceableClass*)ptr); } else { value = ((ReferenceableClass*)0); } SetProxyTarget(((ProxyLink*)h), value); return h; }
     /// <summary>
