@@ -20,6 +20,16 @@ internal unsafe partial class Module1
     private static ATL.CNilStringData* s_nilStringData;
     private static bool s_exitListRegistered;
 
+    /// <summary>Starts the module on first use, as the loader starts a mixed-mode module.</summary>
+    static Module1()
+    {
+        CrtImplementationDetails.LanguageSupport* languageSupport = (CrtImplementationDetails.LanguageSupport*)@new(8ul);
+        AllocHandle((NativeHandleSlot*)languageSupport);
+        InitializeLanguageSupport(languageSupport);
+        FreeHandle((NativeHandleSlot*)languageSupport);
+        @delete(languageSupport, 8ul);
+    }
+
     internal static void StoreObjectHandle(object value)
     {
         ExitListHead = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();

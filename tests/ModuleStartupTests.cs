@@ -10,21 +10,19 @@ public unsafe class ModuleStartupTests
     }
 
     [Fact]
-    public void ModuleStartsOnceAndASecondStartFailsWithTheCause()
+    public void ModuleStartsOnFirstUseAndASecondStartFailsWithTheCause()
     {
+        Assert.True(Module1.IsInitialized());
+        Assert.Equal(1, ExitListLength());
+        Assert.True(*(delegate*<void>*)Module1.DecodePointer(Module1.ModuleExitBegin) == (delegate*<void>)&Module1.gru);
         long* slot = (long*)Module1.@new(8);
         Module1.AllocHandle((NativeHandleSlot*)slot);
         int started = Module1.InitializedModuleCount;
 
-        Module1.InitializeLanguageSupport((LanguageSupport*)slot);
-        Assert.Equal(started + 1, Module1.InitializedModuleCount);
-        Assert.True(Module1.IsInitialized());
-        Assert.Equal(1, ExitListLength());
-
         var ex = Assert.Throws<ModuleLoadException>(() => Module1.InitializeLanguageSupport((LanguageSupport*)slot));
         Assert.Equal("The C++ module failed to load.\n", ex.Message);
         Assert.IsType<InvalidOperationException>(ex.InnerException);
-        Assert.Equal(started + 1, Module1.InitializedModuleCount);
+        Assert.Equal(started, Module1.InitializedModuleCount);
         Module1.FreeHandle((NativeHandleSlot*)slot);
     }
 
