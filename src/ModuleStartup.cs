@@ -143,7 +143,7 @@ internal unsafe partial class Module1
     {
         if (p == null)
         {
-            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 136, "validateManagedInstance"), "Cannot access disposed object of type PlanTopology.");
+            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 146, "validateManagedInstance"), "Cannot access disposed object of type PlanTopology.");
         }
     }
 
@@ -151,7 +151,7 @@ internal unsafe partial class Module1
     {
         if (p == null)
         {
-            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 144, "validateNativeInstance"), "Cannot access disposed object of type PlanTopology.");
+            throw new Autodesk.Revit.Proxy.Exceptions.InvalidObjectExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("ModuleStartup.cs", 154, "validateNativeInstance"), "Cannot access disposed object of type PlanTopology.");
         }
     }
 }

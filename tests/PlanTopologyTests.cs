@@ -32,6 +32,7 @@ public unsafe class PlanTopologyTests
 
         var ex = Assert.Throws<InvalidObjectExceptionProxy>(() => proxy.getNativeObjectAsPlanTopology());
         Assert.Equal("Cannot access disposed object of type PlanTopology.", ex.Message);
+        Assert.Equal("validateNativeInstance (ModuleStartup.cs:154)", ex.Source);
         proxy.Dispose();
     }
 
