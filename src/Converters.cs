@@ -115,6 +115,10 @@ internal unsafe partial class Module1
     {
         if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APIElementIdSetTypeConverter::ManagedToNative"))
         {
+            if (managedObj == null && convParam != null)
+            {
+                ((long*)nativeObj)[1] = 0;
+            }
             return;
         }
         ElementId* ids = (ElementId*)iis((ulong)managedObj.Count, 8ul);
@@ -146,6 +150,10 @@ internal unsafe partial class Module1
     {
         if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APICurveLoopArrayTypeConverter::ManagedToNative"))
         {
+            if (managedObj == null && convParam != null)
+            {
+                ((long*)nativeObj)[1] = 0;
+            }
             return;
         }
         *(void**)nativeObj = iis((ulong)managedObj.Count, 8ul);

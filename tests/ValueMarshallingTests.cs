@@ -69,6 +69,11 @@ public unsafe class ValueMarshallingTests
 
         Assert.Equal(2, copy[1]);
         Assert.Equal(new long[] { 5, 9 }, new[] { Native.Value(copied), Native.Value(copied + 1) });
+
+        ISet<ElementIdProxy> none = null;
+        Module1.ToNativeElementIdSet(ref none, (NativeElementIdSet*)copy, new ManagedProxyToNativeParameter("ids", ManagedProxyToNativeOption.NativeDBNullIfManagedProxyNull));
+        Module1.FromNativeElementIdSet((NativeElementIdSet*)copy, ref proxies);
+        Assert.Empty(proxies);
         Module1.iir(copied);
     }
 
