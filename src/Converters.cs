@@ -68,9 +68,9 @@ internal unsafe partial class Module1
     }
     /// <summary>
     /// The null rules of the managed-to-native converters: true when managedObj is null and the
-    /// target was left alone or nulled; an option other than NativeDBNullIfManagedProxyNull throws.
+    /// target was left alone or nulled, all nativeLongs (an array's count too); another option throws.
     /// </summary>
-    private static bool ConvertNullProxyToNative(object managedObj, long* nativeObj, ManagedProxyToNativeParameter convParam, string functionName)
+    private static bool ConvertNullProxyToNative(object managedObj, long* nativeObj, ManagedProxyToNativeParameter convParam, string functionName, int nativeLongs = 1)
     {
         if (managedObj != null || convParam is null)
         {
@@ -78,7 +78,7 @@ internal unsafe partial class Module1
         }
         if (convParam.Option == ManagedProxyToNativeOption.NativeDBNullIfManagedProxyNull)
         {
-            *nativeObj = default(long);
+            new System.Span<long>(nativeObj, nativeLongs).Clear();
             return true;
         }
         throw new Autodesk.Revit.Proxy.Exceptions.ArgumentNullExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("Converters.cs", 84, functionName), convParam.ArgName, convParam.ToString());
@@ -113,12 +113,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void MarshalElementIdSetIn(ref ISet<ElementIdProxy> managedObj, NativeElementIdSet* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_set tag)
     {
-        if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APIElementIdSetTypeConverter::ManagedToNative"))
+        if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APIElementIdSetTypeConverter::ManagedToNative", 2))
         {
-            if (managedObj == null && convParam != null)
-            {
-                ((long*)nativeObj)[1] = 0;
-            }
             return;
         }
         ElementId* ids = (ElementId*)iis((ulong)managedObj.Count, 8ul);
@@ -148,12 +144,8 @@ internal unsafe partial class Module1
     /// </summary>
     internal static void ConvertCurveLoopToNative(ref IList<CurveLoopProxy> managedObj, NativeBlock34* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
-        if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APICurveLoopArrayTypeConverter::ManagedToNative"))
+        if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APICurveLoopArrayTypeConverter::ManagedToNative", 2))
         {
-            if (managedObj == null && convParam != null)
-            {
-                ((long*)nativeObj)[1] = 0;
-            }
             return;
         }
         *(void**)nativeObj = iis((ulong)managedObj.Count, 8ul);
