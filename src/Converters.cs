@@ -117,7 +117,7 @@ internal unsafe partial class Module1
         {
             return;
         }
-        ElementId* ids = (ElementId*)iis((ulong)managedObj.Count, 8ul);
+        ElementId* ids = (ElementId*)AllocateArray((ulong)managedObj.Count, 8ul);
         int i = 0;
         foreach (ElementIdProxy id in managedObj)
         {
@@ -148,7 +148,7 @@ internal unsafe partial class Module1
         {
             return;
         }
-        *(void**)nativeObj = iis((ulong)managedObj.Count, 8ul);
+        *(void**)nativeObj = AllocateArray((ulong)managedObj.Count, 8ul);
         ((long*)nativeObj)[1] = managedObj.Count;
         for (int i = 0; i < managedObj.Count; i++)
         {

@@ -22,7 +22,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ReleaseRevitServerModelNameBreaksConvention(RevitServerModelNameBreaksConventionNativeException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     /// <summary>
@@ -36,7 +36,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModel(CentralModelException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     /// <summary>
@@ -49,7 +49,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseServerModelCorrupted(ServerModelCorruptedException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralFileCommunicationErrorCode(CentralFileCommunicationException* self)
@@ -59,7 +59,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralFileCommunication(CentralFileCommunicationException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelAccessDeniedErrorCode(CentralModelAccessDeniedException* self)
@@ -69,7 +69,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelAccessDenied(CentralModelAccessDeniedException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelContentionErrorCode(CentralModelContentionException* self)
@@ -79,32 +79,32 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelIncompatibleRollback(CentralModelIncompatibleRollbackException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelIncompatible(CentralModelIncompatibleException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelIncompatibleRelinquish(CentralModelIncompatibleRelinquishException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelVersionArchived(CentralModelVersionArchivedException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelVersionArchivedOnCheckoutElements(CentralModelVersionArchivedOnCheckoutElementsException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelVersionArchivedOnCheckoutWorksets(CentralModelVersionArchivedOnCheckoutWorksetsException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCheckoutElementsRequestTooLargeErrorCode(CheckoutElementsRequestTooLargeException* self)
@@ -114,12 +114,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCheckoutElementsRequestTooLarge(CheckoutElementsRequestTooLargeException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelIncompatibleSTCWithoutSave(CentralModelIncompatibleSTCWithoutSaveException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelIncompatibleOverwrittenErrorCode(CentralModelIncompatibleOverwrittenException* self)
@@ -129,12 +129,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelIncompatibleOverwritten(CentralModelIncompatibleOverwrittenException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseCentralModelIncompatibleMerge(CentralModelIncompatibleMergeException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelIsOldVersionErrorCode(CentralModelIsOldVersionException* self)
@@ -144,7 +144,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelIsOldVersion(CentralModelIsOldVersionException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelMissingErrorCode(CentralModelMissingException* self)
@@ -154,12 +154,12 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelMissing(CentralModelMissingException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe void ReleaseOutdatedDirectlyOpenedCentral(OutdatedDirectlyOpenedCentralException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelHasNewVersionErrorCode(CentralModelHasNewVersionException* self)
@@ -169,7 +169,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelHasNewVersion(CentralModelHasNewVersionException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     internal static unsafe Err GetCentralModelAlreadyExistsErrorCode(CentralModelAlreadyExistsException* self)
@@ -179,7 +179,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseCentralModelAlreadyExists(CentralModelAlreadyExistsException* self)
     {
-        ind((ApplicationException*)(self));
+        DestroyApplicationException((ApplicationException*)(self));
     }
 
     [SpecialName]
@@ -467,11 +467,11 @@ internal partial class Module1
     {
         ++(*_Capacity);
         ulong _Cap = *_Capacity;
-        // Counts above 2^63 - 1 would overflow the multiply by 2 in 64 bits, so gta is called
-        // before the size is computed.
+        // Counts above 2^63 - 1 would overflow the multiply by 2 in 64 bits, so ThrowLengthError is
+        // called before the size is computed.
         if (_Cap > 9223372036854775807uL)
         {
-            gta();
+            ThrowLengthError();
         }
         void* _Ptr = AllocateBytes(_Cap * 2uL);
         --(*_Capacity);
@@ -596,7 +596,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateChars(std.xm* _Al, char* _Old_ptr, ulong _Capacity)
     {
-        hgq((void*)(_Old_ptr), (_Capacity + 1) * 2uL);
+        DeallocateBytes((void*)(_Old_ptr), (_Capacity + 1) * 2uL);
     }
 
     internal static unsafe void SwapCqStorage(std.cq* self, std.cq* _Right)
@@ -608,7 +608,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateSBytes(std.xc* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
-        hgq((void*)(_Old_ptr), _Capacity + 1);
+        DeallocateBytes((void*)(_Old_ptr), _Capacity + 1);
     }
 
     internal static unsafe void CopySByte(sbyte* _Left, sbyte* _Right)
@@ -663,7 +663,7 @@ internal partial class Module1
         ulong _Counta = *_Count;
         if (_Counta > 9223372036854775807uL)
         {
-            gta();
+            ThrowLengthError();
         }
         return (char*)(AllocateBytes(_Counta * 2uL));
     }
@@ -735,12 +735,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateCharsCount(std.xm* self, char* _Ptr, ulong _Count)
     {
-        hgq((void*)(_Ptr), _Count * 2uL);
+        DeallocateBytes((void*)(_Ptr), _Count * 2uL);
     }
 
     internal static unsafe void DeallocateSBytesCount(std.xc* self, sbyte* _Ptr, ulong _Count)
     {
-        hgq((void*)(_Ptr), _Count);
+        DeallocateBytes((void*)(_Ptr), _Count);
     }
 
     internal static unsafe void* AllocateBytes(ulong _Bytes)
@@ -753,7 +753,7 @@ internal partial class Module1
         {
             return @new(_Bytes);
         }
-        return hhd(_Bytes);
+        return AllocateAlignedBlock(_Bytes);
     }
 
     /// <summary>
@@ -763,7 +763,7 @@ internal partial class Module1
     {
         if (_Count > 9223372036854775807uL)
         {
-            gta();
+            ThrowLengthError();
         }
         return (char*)(AllocateBytes(_Count * 2uL));
     }
@@ -775,13 +775,13 @@ internal partial class Module1
 
     /// <summary>
     /// Byte size of a char count. For example, 5 chars gives 10 bytes. Counts above 2^63 - 1 reach
-    /// gta before the multiply.
+    /// ThrowLengthError before the multiply.
     /// </summary>
     internal static ulong GetCharByteSize(ulong _Count)
     {
         if (_Count > 9223372036854775807uL)
         {
-            gta();
+            ThrowLengthError();
         }
         return _Count * 2uL;
     }
@@ -860,7 +860,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseBiu(std.biu* self)
     {
-        hrl((std.blq*)(self));
+        DestroyNativeBuffer((std.blq*)(self));
     }
 
     internal static unsafe object ElectricalLoadAreaDataProxy_ElectricalLoadAreaData_Creator(ElectricalLoadAreaData* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
@@ -954,13 +954,14 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Runs the teardown through inn first, then frees only when bit 1 of flags is set. Bit 4 then
-    /// picks a sized delete of 64 bytes; otherwise ini frees it. With flags 0 the object is only
-    /// torn down in place, and the same address is returned either way.
+    /// Runs the teardown through DestroyRoomBoundarySegment first, then frees only when bit 1 of
+    /// flags is set. Bit 4 then picks a sized delete of 64 bytes; otherwise FreeRoomBoundarySegment
+    /// frees it. With flags 0 the object is only torn down in place, and the same address is
+    /// returned either way.
     /// </summary>
     internal static unsafe void* DeleteRoomBoundarySegment(RoomBoundarySegment* self, uint flags)
     {
-        inn(self);
+        DestroyRoomBoundarySegment(self);
         if ((flags & 1u) != 0u)
         {
             if ((flags & 4u) != 0u)
@@ -969,7 +970,7 @@ internal partial class Module1
             }
             else
             {
-                ini((void*)(self));
+                FreeRoomBoundarySegment((void*)(self));
             }
         }
         return (void*)(self);

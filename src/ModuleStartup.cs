@@ -123,7 +123,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The string manager's start: the nil string data bound to the manager.</summary>
-    internal static void gsc()
+    internal static void StartStringManager()
     {
         if (s_nilStringData == null)
         {
@@ -133,7 +133,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The string manager's exit.</summary>
-    internal static void gru()
+    internal static void ExitStringManager()
     {
         @delete(s_nilStringData, 8ul);
         s_nilStringData = null;

@@ -16,7 +16,7 @@ internal unsafe partial class Module1
     internal static EoaType* SetTypeValue(EoaType* h, int type) { *((int*)h) = type; return h; }
     internal static void ReleaseProxyLinkFy(fy* h) { ReleaseProxyLink(((ProxyLink*)h)); }
     internal static void ReleaseProxyLinkFz(fz* h) { ReleaseProxyLink(((ProxyLink*)h)); }
-    internal static fz* CopyAssignFz(fz* h, fz* other) { gdi(((fy*)h), ((fy*)other)); return h; }
+    internal static fz* CopyAssignFz(fz* h, fz* other) { CopyProxyLink(((fy*)h), ((fy*)other)); return h; }
     [SpecialName]
     internal static ElementIterationOptions* CopyAssignIterationOptions(ElementIterationOptions* h, ElementIterationOptions* rhs) { *((int*)h) = (*((int*)rhs)); return h; }
     internal static void ReleaseGcHandleBox(NativeBox* h) { FreeGcHandle(((NativeBoxRef*)h)); }
@@ -31,7 +31,7 @@ internal unsafe partial class Module1
     /// this slot.
     /// </summary>
     internal static NativeBox* SetGcHandleBoxType(NativeBox* h, Type pObject) { IntPtr handlePointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(pObject); *((long*)h) = (long)handlePointer.ToPointer(); return h; }
-    internal static void ResetHashTable(std.ht* h) { gdt(h); }
+    internal static void ResetHashTable(std.ht* h) { ClearHashTable(h); }
     /// <summary>
     /// An empty slot is allowed. ReportFailureMessage runs before the 184-byte block is freed, and
     /// the slot is cleared either way so a second call does nothing.
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static ft* MoveFailureMessage(ft* h, ft* o) { FailureMessage* value = (FailureMessage*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
     [SpecialName]
-    internal static fz* AssignFz(fz* h, fz* other) { gdi(((fy*)h), ((fy*)other)); return h; }
+    internal static fz* AssignFz(fz* h, fz* other) { CopyProxyLink(((fy*)h), ((fy*)other)); return h; }
     /// <summary>
     /// Bit 1 of flags decides whether the storage is freed after teardown. With the bit clear the
     /// object is only torn down in place. The 184 must match the size freed in
@@ -56,36 +56,36 @@ internal unsafe partial class Module1
     /// </summary>
     internal static NativeBoxRef* SetGcHandleType(NativeBoxRef* h, Type t) { IntPtr handlePointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t); *((long*)h) = (long)handlePointer.ToPointer(); return h; }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool HasProxyLink(fy* h) { return geg(h); }
+    internal static bool HasProxyLink(fy* h) { return IsProxyLinkSet(h); }
     internal static FailureMessage* TakeFailureMessage(ft* h) { long result = *((long*)h); *((long*)h) = 0L; return (FailureMessage*)result; }
     internal static std.kb* GetStdKbPointer(CoordinateSystems.ka* h) { return (std.kb*)(*((long*)h)); }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPointerNonNull(CoordinateSystems.ka* h) { int isSet; if (*((long*)h) == 0) { isSet = ((int)0); } else { isSet = ((int)1); } return (((uint)(byte)isSet) != 0); }
     internal static CoordinateSystems.ka* ResetPointer(CoordinateSystems.ka* h) { *((long*)h) = 0L; return h; }
     internal static std.kb* IdentityKb(std.kb* _Arg) { return _Arg; }
-    internal static void DeallocateKbBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr, ulong _Count) { iir((void*)_Ptr); }
-    internal static std.kb* AllocateKbBuffer(CoordinateSystems.la* _Al, ulong _Count) { return (std.kb*)iis(_Count, 16ul); }
+    internal static void DeallocateKbBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr, ulong _Count) { FreeArray((void*)_Ptr); }
+    internal static std.kb* AllocateKbBuffer(CoordinateSystems.la* _Al, ulong _Count) { return (std.kb*)AllocateArray(_Count, 16ul); }
     internal static void EmptyDestroyLm(CoordinateSystems.lm* h) {}
     internal static CoordinateSystems.lm* ZeroInitLm(CoordinateSystems.lm* h) { *((long*)h) = 0L; return h; }
     internal static CoordinateSystems.la* CastToLaAllocator(CoordinateSystems.ka* h) { return ((CoordinateSystems.la*)h); }
     internal static std.kb** CastToKbPointerPointer(CoordinateSystems.ka* h) { return ((std.kb**)h); }
     internal static std.kb** CastToKbPointerPointerAlt(CoordinateSystems.ka* h) { return ((std.kb**)h); }
     /// <summary>
-    /// An empty slot is a no-op. Otherwise the contents are torn down by gfi before the block is
-    /// freed, and the slot is then zeroed so a repeated call does nothing.
+    /// An empty slot is a no-op. Otherwise the contents are torn down by DestroyElementIdSet before
+    /// the block is freed, and the slot is then zeroed so a repeated call does nothing.
     /// </summary>
-    internal static void ReleaseIfNonNull(CoordinateSystems.ka* h) { ulong pointerValue = (ulong)(*((long*)h)); int isSet; if (pointerValue == 0) { isSet = ((int)0); } else { isSet = ((int)1); } if ((((byte)isSet) != 0)) { long target = (long)pointerValue; gfi((std.mv*)target); iir((void*)(*((long*)h))); *((long*)h) = 0L; } }
-    internal static void DeallocateMvBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr) { gfi(((std.mv*)_Ptr)); }
-    internal static void DeallocateRawBuffer(CoordinateSystems.la* h, void* p, ulong count) { iir(p); }
-    internal static std.kb* AllocateKbObjects(CoordinateSystems.la* h, ulong nObjects) { return (std.kb*)iis(nObjects, 16ul); }
+    internal static void ReleaseIfNonNull(CoordinateSystems.ka* h) { ulong pointerValue = (ulong)(*((long*)h)); int isSet; if (pointerValue == 0) { isSet = ((int)0); } else { isSet = ((int)1); } if ((((byte)isSet) != 0)) { long target = (long)pointerValue; DestroyElementIdSet((std.mv*)target); FreeArray((void*)(*((long*)h))); *((long*)h) = 0L; } }
+    internal static void DeallocateMvBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr) { DestroyElementIdSet(((std.mv*)_Ptr)); }
+    internal static void DeallocateRawBuffer(CoordinateSystems.la* h, void* p, ulong count) { FreeArray(p); }
+    internal static std.kb* AllocateKbObjects(CoordinateSystems.la* h, ulong nObjects) { return (std.kb*)AllocateArray(nObjects, 16ul); }
     internal static js* AsJsProxy(fl* h) { return ((js*)GetProxyTarget(((ProxyLink*)h))); }
     internal static ju* AsJuProxy(fk* h) { return ((ju*)GetProxyTarget(((ProxyLink*)h))); }
-    internal static void DestroyMvBuffer(CoordinateSystems.la* h, std.kb* p) { gfi(((std.mv*)p)); }
+    internal static void DestroyMvBuffer(CoordinateSystems.la* h, std.kb* p) { DestroyElementIdSet(((std.mv*)p)); }
     /// <summary>
     /// The 16 here matches the element size used by AllocateKbBuffer.
     /// </summary>
-    internal static void* DeleteKbObject(std.kb* h, uint flags) { gfi(((std.mv*)h)); if ((flags & 1) != 0) { @delete((void*)h, 16ul); } return h; }
-    internal static void DestroyKbObject(std.kb* h) { gfi(((std.mv*)h)); }
+    internal static void* DeleteKbObject(std.kb* h, uint flags) { DestroyElementIdSet(((std.mv*)h)); if ((flags & 1) != 0) { @delete((void*)h, 16ul); } return h; }
+    internal static void DestroyKbObject(std.kb* h) { DestroyElementIdSet(((std.mv*)h)); }
     internal static mw* RebindAllocator(mw* h, mw* _Al) { return h; }
     internal static mw* GetMvAllocator(std.mv* h) { return ((mw*)h); }
     internal static mw* IdentityMw(mw* _Arg) { return _Arg; }
@@ -114,7 +114,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The first 8 bytes of the container are passed as its head node.
     /// </summary>
-    internal static std.nn* FindElementIdInHead(std.mv* h, ElementId* n) { long num = *((long*)h); return ghf(((mw*)h), num, n); }
+    internal static std.nn* FindElementIdInHead(std.mv* h, ElementId* n) { long num = *((long*)h); return FindElementIdNode(((mw*)h), num, n); }
     internal static void DestroyElementId(mw* _Al, ElementId* _Ptr) {}
     internal static std.nn** IdentityNodePointer(std.nn** _Val) { return _Val; }
     internal static std.nn** IdentityNodePointerAlt(std.nn** _Arg) { return _Arg; }
@@ -146,8 +146,8 @@ internal unsafe partial class Module1
     /// Returns null for a null input or for an object whose runtime class check fails; it never
     /// throws.
     /// </summary>
-    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = iiv(); if (iiw(pObject, pThisClass)) { result = ((RoomElem*)pObject); } else { result = ((RoomElem*)0); } } else { result = ((RoomElem*)0); } return result; }
-    internal static ARuntimeClass* GetRoomElemRuntimeClass() { return iiv(); }
+    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = RoomElemClass(); if (IsKindOf(pObject, pThisClass)) { result = ((RoomElem*)pObject); } else { result = ((RoomElem*)0); } } else { result = ((RoomElem*)0); } return result; }
+    internal static ARuntimeClass* GetRoomElemRuntimeClass() { return RoomElemClass(); }
     internal static void @delete(void* pointer, void* place, ac.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ac.__clr_placement_new_t tag) { return _Where; }
     internal static long GetInt64Value(Int64Wrapper* h) { return *((long*)h); }
@@ -162,16 +162,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same null-on-mismatch rule as AsRoomElem, checked against the tag runtime class.
     /// </summary>
-    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = ijm(); if (iiw(pObject, pThisClass)) { result = ((SpatialElementTag*)pObject); } else { result = ((SpatialElementTag*)0); } } else { result = ((SpatialElementTag*)0); } return result; }
+    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = SpatialElementTagClass(); if (IsKindOf(pObject, pThisClass)) { result = ((SpatialElementTag*)pObject); } else { result = ((SpatialElementTag*)0); } } else { result = ((SpatialElementTag*)0); } return result; }
     /// <summary>
-    /// Same two steps as DeleteSpecialParameterValue with the free bit set: ijn first, then ijg. A
-    /// null slot skips both, and the slot ends up zero in every case.
+    /// Same two steps as DeleteSpecialParameterValue with the free bit set:
+    /// DestroySpecialParameterValue first, then FreeSpecialParameterValue. A null slot skips both,
+    /// and the slot ends up zero in every case.
     /// </summary>
-    internal static void ReleaseSpecialParameterValue(acm* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if ((SpecialParameterValue*)(pObject) != null) { SpecialParameterValue* ptr = pObject; ijn(ptr); ijg(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseSpecialParameterValue(acm* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if ((SpecialParameterValue*)(pObject) != null) { SpecialParameterValue* ptr = pObject; DestroySpecialParameterValue(ptr); FreeSpecialParameterValue(pObject); } *((long*)h) = 0L; }
     /// <summary>
-    /// Mirrors ReleaseSpecialParameterValue using ijo and ijc.
+    /// Mirrors ReleaseSpecialParameterValue using DestroyDoubleParameterValue and
+    /// FreeDoubleParameterValue.
     /// </summary>
-    internal static void ReleaseDoubleParameterValue(acl* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if ((DoubleParameterValue*)(pObject) != null) { DoubleParameterValue* ptr = pObject; ijo(ptr); ijc(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseDoubleParameterValue(acl* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if ((DoubleParameterValue*)(pObject) != null) { DoubleParameterValue* ptr = pObject; DestroyDoubleParameterValue(ptr); FreeDoubleParameterValue(pObject); } *((long*)h) = 0L; }
     internal static void DestroyAdj(std.adj* h) { glo(h); }
     /// <summary>
     /// The target is zeroed first so that glx starts from an empty slot rather than reading
@@ -179,18 +181,18 @@ internal unsafe partial class Module1
     /// </summary>
     internal static abi* CopyConstructAbi(abi* h, abi* other) { *((long*)h) = 0L; glx(h, other); return h; }
     /// <summary>
-    /// Bit 1 requests freeing. Bit 4 then selects a sized delete of 32 bytes instead of ijc, and
-    /// with bit 1 clear nothing is freed.
+    /// Bit 1 requests freeing. Bit 4 then selects a sized delete of 32 bytes instead of
+    /// FreeDoubleParameterValue, and with bit 1 clear nothing is freed.
     /// </summary>
-    internal static void* DeleteDoubleParameterValue(DoubleParameterValue* h, uint flags) { ijo(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { ijc(h); } else { @delete((void*)h, 32ul); } } return h; }
+    internal static void* DeleteDoubleParameterValue(DoubleParameterValue* h, uint flags) { DestroyDoubleParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeDoubleParameterValue(h); } else { @delete((void*)h, 32ul); } } return h; }
     /// <summary>
-    /// Same flag rules as DeleteDoubleParameterValue, with ijn as teardown and ijg as the default
-    /// free.
+    /// Same flag rules as DeleteDoubleParameterValue, with DestroySpecialParameterValue as teardown
+    /// and FreeSpecialParameterValue as the default free.
     /// </summary>
-    internal static void* DeleteSpecialParameterValue(SpecialParameterValue* h, uint flags) { ijn(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { ijg(h); } else { @delete((void*)h, 32ul); } } return h; }
+    internal static void* DeleteSpecialParameterValue(SpecialParameterValue* h, uint flags) { DestroySpecialParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeSpecialParameterValue(h); } else { @delete((void*)h, 32ul); } } return h; }
     internal static double* IdentityDouble(double* _Arg) { return _Arg; }
     internal static Err* IdentityErr(Err* _Arg) { return _Arg; }
-    internal static ARuntimeClass* GetSpatialElementTagRuntimeClass() { return ijm(); }
+    internal static ARuntimeClass* GetSpatialElementTagRuntimeClass() { return SpatialElementTagClass(); }
     internal static SpecialParameterValue* TakeSpecialParameterValue(acm* h) { long value = *((long*)h); *((long*)h) = 0L; return (SpecialParameterValue*)value; }
     internal static acm* SetSpecialParameterValue(acm* h, SpecialParameterValue* p) { *((long*)h) = (long)p; return h; }
     internal static DoubleParameterValue* TakeDoubleParameterValue(acl* h) { long value = *((long*)h); *((long*)h) = 0L; return (DoubleParameterValue*)value; }
@@ -207,14 +209,14 @@ internal unsafe partial class Module1
     /// <summary>
     /// 48 must match the allocated size of GRepHolder.
     /// </summary>
-    internal static void* DeleteGRepHolder(GRepHolder* h, uint flags) { ijj(h); if ((flags & 1) != 0) { @delete((void*)h, 48ul); } return h; }
+    internal static void* DeleteGRepHolder(GRepHolder* h, uint flags) { DestroyGRepHolder(h); if ((flags & 1) != 0) { @delete((void*)h, 48ul); } return h; }
     internal static void SwapDoublePointers(double** _Left, double** _Right) { double* value = (double*)(*((long*)_Left)); *((long*)_Left) = (*((long*)_Right)); *((long*)_Right) = (long)value; }
     internal static double** IdentityDoublePointer(double** _Arg) { return _Arg; }
     /// <summary>
-    /// The destination capacity passed to gmj equals the byte count, so the destination must hold
-    /// at least count doubles.
+    /// The destination capacity passed to memcpy_s equals the byte count, so the destination must
+    /// hold at least count doubles.
     /// </summary>
-    internal static void CopyDoubleArray(void* toObj, void* fromObj, ulong count) { ulong byteCount = count * (ulong) 8; gmj(toObj, byteCount, fromObj, byteCount); }
+    internal static void CopyDoubleArray(void* toObj, void* fromObj, ulong count) { ulong byteCount = count * (ulong) 8; memcpy_s(toObj, byteCount, fromObj, byteCount); }
     internal static void NoOpSizedFree(ulong size, void* pointer) {}
     internal static void @delete(void* pointer, void* place, ad.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ad.__clr_placement_new_t tag) { return _Where; }
@@ -243,8 +245,8 @@ internal unsafe partial class Module1
     /// <summary>
     /// Only bit 1 frees the 8-byte block; the proxy link is always released first.
     /// </summary>
-    internal static void* DeleteProxyLinkAih(WeakPointerBlock* h, uint flags) { ReleaseProxyLink(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete((void*)h, 8ul); } return h; }
-    internal static void ReleaseProxyLinkAih(WeakPointerBlock* h) { ReleaseProxyLink(((ProxyLink*)h)); }
+    internal static void* DeleteWeakPointerBlock(WeakPointerBlock* h, uint flags) { ReleaseProxyLink(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete((void*)h, 8ul); } return h; }
+    internal static void ReleaseWeakPointerBlock(WeakPointerBlock* h) { ReleaseProxyLink(((ProxyLink*)h)); }
     internal static void @delete(void* pointer, void* place, c.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, c.__clr_placement_new_t tag) { return _Where; }
     internal static void @delete(void* pointer, void* place, l.__clr_placement_new_t tag) {}
@@ -261,20 +263,20 @@ internal unsafe partial class Module1
     /// generic spatial element. The owned flag passes through unchanged, and a native object that
     /// matches none of them raises InvalidOperationExceptionProxy instead of returning null.
     /// </summary>
-    internal static object SpatialElement_RoomElem_CustomCreator(RoomElem* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) { if (IsRoomPlaced(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.AreaProxy(pNativeObj, owned: owned); } if (IsRoomBounded(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Architecture.RoomProxy(pNativeObj, owned: owned); } if (IsRoomEnclosed(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Mechanical.SpaceProxy(pNativeObj, owned: owned); } if (IsRoomFinished(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.SpatialElementProxy(pNativeObj, owned: owned); } string msg = "Unrecognized SpatialElement type"; throw new Autodesk.Revit.Proxy.Exceptions.InvalidOperationExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APISpatialElementHandwrittenProxy.cpp", 41, "SpatialElement_RoomElem_CustomCreator"), msg); }
+    internal static object SpatialElement_RoomElem_CustomCreator(RoomElem* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) { if (IsArea(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.AreaProxy(pNativeObj, owned: owned); } if (IsRoom(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Architecture.RoomProxy(pNativeObj, owned: owned); } if (IsSpace(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Mechanical.SpaceProxy(pNativeObj, owned: owned); } if (IsGenericSpatialElement(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.SpatialElementProxy(pNativeObj, owned: owned); } string msg = "Unrecognized SpatialElement type"; throw new Autodesk.Revit.Proxy.Exceptions.InvalidOperationExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APISpatialElementHandwrittenProxy.cpp", 41, "SpatialElement_RoomElem_CustomCreator"), msg); }
     internal static void @delete(void* pointer, void* place, ag.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ag.__clr_placement_new_t tag) { return _Where; }
     /// <summary>
     /// Same first-match rule as the room creator: area tag, then room tag, then space tag. There is
     /// no generic fallback here, so any tag failing all three checks throws.
     /// </summary>
-    internal static object SpatialElementTag_CustomCreator(SpatialElementTag* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) { if (IsSpatialTagRotated(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.AreaTagProxy(pNativeObj, owned: owned); } if (IsSpatialTagLeader(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Architecture.RoomTagProxy(pNativeObj, owned: owned); } if (IsSpatialTagVisible(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Mechanical.SpaceTagProxy(pNativeObj, owned: owned); } string msg = "Unrecognized SpatialElementTag type"; throw new Autodesk.Revit.Proxy.Exceptions.InvalidOperationExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APISpatialElementTagCreator.cpp", 32, "SpatialElementTag_CustomCreator"), msg); }
+    internal static object SpatialElementTag_CustomCreator(SpatialElementTag* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned) { if (IsAreaTag(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.AreaTagProxy(pNativeObj, owned: owned); } if (IsRoomTag(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Architecture.RoomTagProxy(pNativeObj, owned: owned); } if (IsSpaceTag(pNativeObj)) { return new Autodesk.Revit.Proxy.DB.Mechanical.SpaceTagProxy(pNativeObj, owned: owned); } string msg = "Unrecognized SpatialElementTag type"; throw new Autodesk.Revit.Proxy.Exceptions.InvalidOperationExceptionProxy(new Autodesk.Revit.Proxy.Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APISpatialElementTagCreator.cpp", 32, "SpatialElementTag_CustomCreator"), msg); }
     internal static void @delete(void* pointer, void* place, d.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, d.__clr_placement_new_t tag) { return _Where; }
     /// <summary>
-    /// Zeroing first gives gnw an empty string object to fill.
+    /// Zeroing first gives AssignString an empty string object to fill.
     /// </summary>
-    internal static AString* InitAString(AString* h, string pString) { *((long*)h) = 0L; gnw(((ATL.ala*)h), pString); return h; }
+    internal static AString* InitAString(AString* h, string pString) { *((long*)h) = 0L; AssignString(((ATL.ala*)h), pString); return h; }
     internal static ATL.IAtlStringMgr* GetStringManager() { return AfxGetStringManager(); }
     internal static void FreeMemory(void* p) { @delete(p); }
     internal static void* AllocateMemory(ulong nSize) { return @new(nSize); }
@@ -297,7 +299,7 @@ internal unsafe partial class Module1
     /// before any other API call can overwrite it, and is converted with the same rule as
     /// HRESULT_FROM_WIN32.
     /// </summary>
-    internal static int TryEnterCriticalSectionWrapper(ATL.CComCriticalSection* h) { uint error; int result = 0; if (SpinCriticalSection(((_RTL_CRITICAL_SECTION*)h), (uint)0, (uint)0) == 0) { error = GetLastError(); uint num; if ((int)(error) <= 0) { num = (error); } else { num = ((error & 65535) | 2147942400U); } result = (int)num; } return result; }
+    internal static int InitializeCriticalSectionWrapper(ATL.CComCriticalSection* h) { uint error; int result = 0; if (InitializeCriticalSectionEx(((_RTL_CRITICAL_SECTION*)h), (uint)0, (uint)0) == 0) { error = GetLastError(); uint num; if ((int)(error) <= 0) { num = (error); } else { num = ((error & 65535) | 2147942400U); } result = (int)num; } return result; }
     internal static int DeleteCriticalSectionWrapper(ATL.CComCriticalSection* h) { DeleteCriticalSection(((_RTL_CRITICAL_SECTION*)h)); return (int)(0); }
     /// <summary>
     /// A null BSTR yields null rather than an empty string. Otherwise the copy goes by byte length,
@@ -325,13 +327,13 @@ internal unsafe partial class Module1
     internal static void* DetachHandle(ATL.CHandle* h) { long value = *((long*)h); *((long*)h) = 0L; return (void*)value; }
     internal static ATL.CAtlReleaseManagedClassFactories* InitReleaseManagedClassFactories(ATL.CAtlReleaseManagedClassFactories* h) { return h; }
     /// <summary>
-    /// gru runs at managed process exit.
+    /// ExitStringManager runs at managed process exit.
     /// </summary>
-    internal static void RegisterAtExit() { _atexit_m(&gru); }
+    internal static void RegisterAtExit() { _atexit_m(&ExitStringManager); }
     internal static ATL.IAtlStringMgr* AsStringManager(ATL.CAtlStringMgr* h) { return ((ATL.IAtlStringMgr*)h); }
-    internal static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* InitStringMgrStaticInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { gsc(); return h; }
+    internal static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* InitStringMgrStaticInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { StartStringManager(); return h; }
     internal static void* AsRawInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { return ((void*)h); }
-    internal static void InitStringManager() { gsc(); }
+    internal static void InitStringManager() { StartStringManager(); }
     internal static void DestroyExceptionPtr(std.exception_ptr* h) { __ExceptionPtrDestroy(((void*)h)); }
     [SpecialName]
     internal static NativeSlot* CopyAssignNativeSlot(NativeSlot* h, NativeSlot* other) { return h; }
@@ -379,18 +381,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Teardown is shared through the ApplicationException base.
     /// </summary>
-    internal static void DestroyRevitServerException(RevitServerNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyRevitServerException(RevitServerNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetCommunicationErrorCode(RevitServerCommunicationNativeException* h) { return Err.RevitServerCommunicationError; }
-    internal static void DestroyCommunicationException(RevitServerCommunicationNativeException* h) { ind(((ApplicationException*)h)); }
-    internal static void DestroyInternalException(RevitServerInternalNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyCommunicationException(RevitServerCommunicationNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
+    internal static void DestroyInternalException(RevitServerInternalNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetLowDiskSpaceErrorCode(RevitServerLowDiskSpaceNativeException* h) { return Err.RevitServerLowDiskSpace; }
-    internal static void DestroyLowDiskSpaceException(RevitServerLowDiskSpaceNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyLowDiskSpaceException(RevitServerLowDiskSpaceNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetUnauthorizedErrorCode(RevitServerUnauthorizedNativeException* h) { return Err.RevitServerUnauthorized; }
-    internal static void DestroyUnauthorizedException(RevitServerUnauthorizedNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyUnauthorizedException(RevitServerUnauthorizedNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetUnauthenticatedErrorCode(RevitServerUnauthenticatedUserNativeException* h) { return Err.RevitServerUnauthenticatedUser; }
-    internal static void DestroyUnauthenticatedException(RevitServerUnauthenticatedUserNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyUnauthenticatedException(RevitServerUnauthenticatedUserNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetCollaborationUnavailableErrorCode(RevitServerCollaborationNotAvailableNativeException* h) { return Err.RevitServerCollaborationNotAvailable; }
-    internal static void DestroyCollaborationUnavailableException(RevitServerCollaborationNotAvailableNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyCollaborationUnavailableException(RevitServerCollaborationNotAvailableNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
     internal static Err GetModelExistsErrorCode(RevitServerModelAlreadyExistsNativeException* h) { return Err.RevitServerModelAlreadyExists; }
-    internal static void DestroyModelExistsException(RevitServerModelAlreadyExistsNativeException* h) { ind(((ApplicationException*)h)); }
+    internal static void DestroyModelExistsException(RevitServerModelAlreadyExistsNativeException* h) { DestroyApplicationException(((ApplicationException*)h)); }
 }

@@ -17,14 +17,14 @@
 //   +8   int            reference count. Each link that takes the object adds one, each link
 //                       that lets go removes one. The count never frees the object; the host
 //                       (the test) owns the block.
-//   +16  ARuntimeClass* runtime class of the object. iiw compares it with iiv() (RoomElem) or
-//                       ijm() (SpatialElementTag).
+//   +16  ARuntimeClass* runtime class of the object. IsKindOf compares it with RoomElemClass()
+//                       (RoomElem) or SpatialElementTagClass() (SpatialElementTag).
 //   PlanCircuit only:
 //   +24  int            circuit id.
 //   +32  long           level ElementId.
 //   +40  long           phase ElementId.
 //   AreaMeasureElem only:
-//   +24  byte           nonzero = gross building area (what IsAreaMeasureValid reports).
+//   +24  byte           nonzero = gross building area (what IsGrossBuildingArea reports).
 //   A block of 48 bytes covers every field above.
 //
 // Values and slots:
@@ -33,7 +33,7 @@
 //   link slot           8 bytes holding the target pointer, or 0 (ProxyLink, fy, fz,
 //                       WeakPointerBlock, LongBlockEight*, Native...Link).
 //   element id set      +0 pointer to an array of 8-byte ElementIds, +8 long count
-//                       (NativeElementIdSet, and std.mv / mw for the lookup in ghf).
+//                       (NativeElementIdSet, and std.mv / mw for the lookup in FindElementIdNode).
 //   AString             8-byte slot holding a pointer to a NUL-terminated UTF-16 buffer, or 0.
 //                       The buffer is a NativeMemory block owned by the slot.
 //   ForgeTypeId         8-byte slot that owns nothing.
@@ -116,7 +116,7 @@ internal unsafe partial class Module1
     /// Copies a link with its own reference. The source target is taken before the previous
     /// destination target is let go, so assigning a link to itself keeps the count steady.
     /// </summary>
-    internal static void gdi(fy* dst, fy* src)
+    internal static void CopyProxyLink(fy* dst, fy* src)
     {
         long target = *(long*)src;
         AddReference((ReferenceableClass*)target);
@@ -125,7 +125,7 @@ internal unsafe partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool geg(fy* link) { return GetProxyTarget((ProxyLink*)link) != null; }
+    internal static bool IsProxyLinkSet(fy* link) { return GetProxyTarget((ProxyLink*)link) != null; }
 
     // ---- kinds -----------------------------------------------------------------------------
 
@@ -133,31 +133,31 @@ internal unsafe partial class Module1
 
     /// <summary>Area (kind 2).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRoomPlaced(RoomElem* elem) { return KindOf(elem) == 2; }
+    internal static bool IsArea(RoomElem* elem) { return KindOf(elem) == 2; }
 
     /// <summary>Room (kind 1).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRoomBounded(RoomElem* elem) { return KindOf(elem) == 1; }
+    internal static bool IsRoom(RoomElem* elem) { return KindOf(elem) == 1; }
 
     /// <summary>Space (kind 3).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRoomEnclosed(RoomElem* elem) { return KindOf(elem) == 3; }
+    internal static bool IsSpace(RoomElem* elem) { return KindOf(elem) == 3; }
 
     /// <summary>Generic spatial element, that is an electrical load area (kind 4).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsRoomFinished(RoomElem* elem) { return KindOf(elem) == 4; }
+    internal static bool IsGenericSpatialElement(RoomElem* elem) { return KindOf(elem) == 4; }
 
     /// <summary>Area tag (kind 2).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSpatialTagRotated(SpatialElementTag* tag) { return KindOf(tag) == 2; }
+    internal static bool IsAreaTag(SpatialElementTag* tag) { return KindOf(tag) == 2; }
 
     /// <summary>Room tag (kind 1).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSpatialTagLeader(SpatialElementTag* tag) { return KindOf(tag) == 1; }
+    internal static bool IsRoomTag(SpatialElementTag* tag) { return KindOf(tag) == 1; }
 
     /// <summary>Space tag (kind 3).</summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsSpatialTagVisible(SpatialElementTag* tag) { return KindOf(tag) == 3; }
+    internal static bool IsSpaceTag(SpatialElementTag* tag) { return KindOf(tag) == 3; }
 
     private static long s_roomElemClass;
     private static long s_spatialElementTagClass;
@@ -173,16 +173,16 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The runtime class of RoomElem.</summary>
-    internal static ARuntimeClass* iiv() { return (ARuntimeClass*)StaticBlock(ref s_roomElemClass, 16ul); }
+    internal static ARuntimeClass* RoomElemClass() { return (ARuntimeClass*)StaticBlock(ref s_roomElemClass, 16ul); }
 
     /// <summary>The runtime class of SpatialElementTag.</summary>
-    internal static ARuntimeClass* ijm() { return (ARuntimeClass*)StaticBlock(ref s_spatialElementTagClass, 16ul); }
+    internal static ARuntimeClass* SpatialElementTagClass() { return (ARuntimeClass*)StaticBlock(ref s_spatialElementTagClass, 16ul); }
 
     /// <summary>
     /// Is-kind-of: the object's runtime class (+16) is exactly the given class. Null never is.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool iiw(AObject* obj, ARuntimeClass* runtimeClass)
+    internal static bool IsKindOf(AObject* obj, ARuntimeClass* runtimeClass)
     {
         return obj != null && *(ARuntimeClass**)((byte*)obj + 16) == runtimeClass;
     }
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
     // ---- values ----------------------------------------------------------------------------
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsAreaMeasureValid(AreaMeasureElem* elem) { return *((byte*)elem + 24) != 0; }
+    internal static bool IsGrossBuildingArea(AreaMeasureElem* elem) { return *((byte*)elem + 24) != 0; }
 
     internal static CircuitId* GetPlanCircuitId(PlanCircuit* circuit, CircuitId* result)
     {
@@ -227,7 +227,7 @@ internal unsafe partial class Module1
     /// Frees any previous buffer, then stores a NUL-terminated UTF-16 copy of value. A null
     /// string leaves the slot at 0, which reads back as the empty string.
     /// </summary>
-    internal static void gnw(ATL.ala* slot, string value)
+    internal static void AssignString(ATL.ala* slot, string value)
     {
         long previous = *(long*)slot;
         *(long*)slot = 0L;
@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     /// Looks val up among the count (set + 8) ids of the array at head. Returns the address of
     /// the first equal id, or null when absent.
     /// </summary>
-    internal static std.nn* ghf(mw* set, long head, ElementId* val)
+    internal static std.nn* FindElementIdNode(mw* set, long head, ElementId* val)
     {
         long* ids = (long*)head;
         long count = *(long*)((byte*)set + 8);
@@ -302,15 +302,15 @@ internal unsafe partial class Module1
     internal static void FreeNative(void* block) { NativeMemory.Free(block); }
 
     /// <summary>count * size zeroed bytes; an overflowing product throws OutOfMemoryException.</summary>
-    internal static void* iis(ulong count, ulong size) { return NativeMemory.AllocZeroed((nuint)count, (nuint)size); }
+    internal static void* AllocateArray(ulong count, ulong size) { return NativeMemory.AllocZeroed((nuint)count, (nuint)size); }
 
-    internal static void iir(void* block) { NativeMemory.Free(block); }
+    internal static void FreeArray(void* block) { NativeMemory.Free(block); }
 
-    internal static void ini(void* block) { NativeMemory.Free(block); }
+    internal static void FreeRoomBoundarySegment(void* block) { NativeMemory.Free(block); }
 
-    internal static void ijc(DoubleParameterValue* value) { NativeMemory.Free(value); }
+    internal static void FreeDoubleParameterValue(DoubleParameterValue* value) { NativeMemory.Free(value); }
 
-    internal static void ijg(SpecialParameterValue* value) { NativeMemory.Free(value); }
+    internal static void FreeSpecialParameterValue(SpecialParameterValue* value) { NativeMemory.Free(value); }
 
     // ---- teardowns of objects that own nothing ---------------------------------------------
 
@@ -322,29 +322,27 @@ internal unsafe partial class Module1
 
     internal static void ReleaseCurveLoop(CurveLoop* loop) { }
 
-    internal static void inn(RoomBoundarySegment* segment) { }
+    internal static void DestroyRoomBoundarySegment(RoomBoundarySegment* segment) { }
 
-    internal static void ijj(GRepHolder* holder) { }
+    internal static void DestroyGRepHolder(GRepHolder* holder) { }
 
-    internal static void ijn(SpecialParameterValue* value) { }
+    internal static void DestroySpecialParameterValue(SpecialParameterValue* value) { }
 
-    internal static void ijo(DoubleParameterValue* value) { }
+    internal static void DestroyDoubleParameterValue(DoubleParameterValue* value) { }
 
     internal static void ghy(std.ud* obj) { }
 
-    internal static void gfi(std.mv* obj) { }
+    internal static void DestroyElementIdSet(std.mv* obj) { }
 
     internal static void glo(std.adj* obj) { }
 
-    internal static void gdt(std.ht* table) { }
+    internal static void ClearHashTable(std.ht* table) { }
 
     internal static void hcs(ATL.asn* storage) { }
 
-    internal static void hrl(std.blq* buffer) { }
-
     internal static void DestroyNativeBuffer(std.blq* buffer) { }
 
-    internal static void ind(global::ApplicationException* exception) { }
+    internal static void DestroyApplicationException(global::ApplicationException* exception) { }
 
     internal static void ReportFailureMessage(FailureMessage* message) { }
 

@@ -3,9 +3,11 @@
 // Buffer.MemoryCopy). Only the behaviour the module relies on is reproduced.
 //
 // Allocation families, which must not be mixed:
-//   @new, AllocateLargeBlock, iis   NativeMemory.AllocZeroed   freed by @delete, ReleaseBlock, ...
-//   hhd (4096 bytes and more)       NativeMemory.AlignedAlloc  freed by hgq with the same size
-//   SysAllocStringByteLen           NativeMemory.AllocZeroed at (result - 4)
+//   @new, AllocateLargeBlock, AllocateArray     NativeMemory.AllocZeroed, freed by @delete,
+//                                               ReleaseBlock, ...
+//   AllocateAlignedBlock (4096 bytes and more)  NativeMemory.AlignedAlloc, freed by
+//                                               DeallocateBytes with the same size
+//   SysAllocStringByteLen                       NativeMemory.AllocZeroed at (result - 4)
 
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -22,9 +24,10 @@ internal unsafe partial class Module1
     internal static void @delete(void* block, ulong size) { NativeMemory.Free(block); }
 
     /// <summary>
-    /// The large-block path of AllocateBytes: 32-byte aligned and zeroed. Free it with hgq.
+    /// The large-block path of AllocateBytes: 32-byte aligned and zeroed. Free it with
+    /// DeallocateBytes.
     /// </summary>
-    internal static void* hhd(ulong bytes)
+    internal static void* AllocateAlignedBlock(ulong bytes)
     {
         void* block = NativeMemory.AlignedAlloc((nuint)bytes, 32);
         NativeMemory.Clear(block, (nuint)bytes);
@@ -32,10 +35,11 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The free that matches AllocateBytes: blocks of 4096 bytes or more came from hhd, smaller
-    /// ones from @new. The size has to be the one the block was allocated with.
+    /// The free that matches AllocateBytes: blocks of 4096 bytes or more came from
+    /// AllocateAlignedBlock, smaller ones from @new. The size has to be the one the block was
+    /// allocated with.
     /// </summary>
-    internal static void hgq(void* block, ulong bytes)
+    internal static void DeallocateBytes(void* block, ulong bytes)
     {
         if (block == null)
         {
@@ -52,7 +56,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>The string length error.</summary>
-    internal static void gta()
+    internal static void ThrowLengthError()
     {
         throw new System.ArgumentOutOfRangeException("_Count", "string too long");
     }
@@ -69,7 +73,7 @@ internal unsafe partial class Module1
     /// source zeroes the destination and gives EINVAL; count > dstSize zeroes the destination and
     /// gives ERANGE (34).
     /// </summary>
-    internal static int gmj(void* dst, ulong dstSize, void* src, ulong count)
+    internal static int memcpy_s(void* dst, ulong dstSize, void* src, ulong count)
     {
         if (count == 0)
         {
@@ -139,7 +143,7 @@ internal unsafe partial class Module1
     /// Initialises the critical section (the spin count and flags have no meaning here). Returns
     /// nonzero on success.
     /// </summary>
-    internal static int SpinCriticalSection(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
+    internal static int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* cs, uint spinCount, uint flags)
     {
         *(long*)cs = (long)GCHandle.ToIntPtr(GCHandle.Alloc(new object()));
         return 1;

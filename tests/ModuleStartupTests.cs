@@ -14,7 +14,7 @@ public unsafe class ModuleStartupTests
     {
         Assert.True(Module1.IsInitialized());
         Assert.Equal(1, ExitListLength());
-        Assert.True(*(delegate*<void>*)Module1.DecodePointer(Module1.ModuleExitBegin) == (delegate*<void>)&Module1.gru);
+        Assert.True(*(delegate*<void>*)Module1.DecodePointer(Module1.ModuleExitBegin) == (delegate*<void>)&Module1.ExitStringManager);
         long* slot = (long*)Module1.@new(8);
         Module1.AllocHandle((NativeHandleSlot*)slot);
         int started = Module1.InitializedModuleCount;
@@ -53,7 +53,7 @@ public unsafe class ModuleStartupTests
         Module1.RegisterAtExit();
 
         Assert.Equal(1, ExitListLength());
-        Assert.True(*(delegate*<void>*)Module1.DecodePointer(Module1.ModuleExitBegin) == (delegate*<void>)&Module1.gru);
+        Assert.True(*(delegate*<void>*)Module1.DecodePointer(Module1.ModuleExitBegin) == (delegate*<void>)&Module1.ExitStringManager);
     }
 
     [Fact]

@@ -59,7 +59,7 @@ public unsafe class OwnershipTests
         WeakPointerBlock* block = (WeakPointerBlock*)Module1.@new(8);
         Module1.SetPlanTopology(block, (PlanTopology*)topology);
         Assert.Equal(1, Native.References(topology));
-        Module1.ReleaseProxyLinkAih(block);
+        Module1.ReleaseWeakPointerBlock(block);
         Assert.Equal(0, Native.References(topology));
     }
 

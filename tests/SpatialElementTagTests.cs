@@ -31,8 +31,8 @@ public unsafe class SpatialElementTagTests
     [Fact]
     public void AsSpatialElementTagChecksTheRuntimeClass()
     {
-        AObject* tag = (AObject*)Native.Object(2, Module1.ijm());
-        AObject* room = (AObject*)Native.Object(2, Module1.iiv());
+        AObject* tag = (AObject*)Native.Object(2, Module1.SpatialElementTagClass());
+        AObject* room = (AObject*)Native.Object(2, Module1.RoomElemClass());
 
         Assert.True(Module1.AsSpatialElementTag(tag) == (SpatialElementTag*)tag);
         Assert.True(Module1.AsSpatialElementTag(room) == null);

@@ -39,8 +39,8 @@ public unsafe class SpatialElementTests
     [Fact]
     public void AsRoomElemChecksTheRuntimeClass()
     {
-        AObject* room = (AObject*)Native.Object(1, Module1.iiv());
-        AObject* tag = (AObject*)Native.Object(1, Module1.ijm());
+        AObject* room = (AObject*)Native.Object(1, Module1.RoomElemClass());
+        AObject* tag = (AObject*)Native.Object(1, Module1.SpatialElementTagClass());
 
         Assert.True(Module1.AsRoomElem(room) == (RoomElem*)room);
         Assert.True(Module1.AsRoomElem(tag) == null);

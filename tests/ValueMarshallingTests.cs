@@ -74,7 +74,7 @@ public unsafe class ValueMarshallingTests
         Module1.ToNativeElementIdSet(ref none, (NativeElementIdSet*)copy, new ManagedProxyToNativeParameter("ids", ManagedProxyToNativeOption.NativeDBNullIfManagedProxyNull));
         Module1.FromNativeElementIdSet((NativeElementIdSet*)copy, ref proxies);
         Assert.Empty(proxies);
-        Module1.iir(copied);
+        Module1.FreeArray(copied);
     }
 
     [Fact]

@@ -26,7 +26,7 @@ public unsafe class Win32ComTests
     {
         var section = (ATL.CComCriticalSection*)Module1.@new(8);
         var block = (DiscardedObjectsHospice.CriticalBlock*)Module1.@new(8);
-        Assert.Equal(0, Module1.TryEnterCriticalSectionWrapper(section));
+        Assert.Equal(0, Module1.InitializeCriticalSectionWrapper(section));
         Module1.EnterCriticalBlock(block, (_RTL_CRITICAL_SECTION*)section);
         bool entered = false;
         var other = new Thread(() => { Module1.EnterCriticalSection((_RTL_CRITICAL_SECTION*)section); entered = true; Module1.LeaveCriticalSection((_RTL_CRITICAL_SECTION*)section); });

@@ -185,7 +185,7 @@ namespace Autodesk.Revit.Proxy.DB
 			{
 				// KeepAlive stops the proxy, and so the native area measure element, from being
 				// collected while the native call is still running.
-				bool result = Module1.IsAreaMeasureValid(getAreaMeasureElem());
+				bool result = Module1.IsGrossBuildingArea(getAreaMeasureElem());
 				GC.KeepAlive(this);
 				return result;
 			}
@@ -565,7 +565,7 @@ namespace Autodesk.Revit
 				WeakPointerBlock* ptr = m_weakPtr;
 				if (ptr != null)
 				{
-					void* num = Module1.DeleteProxyLinkAih(ptr, 1u);
+					void* num = Module1.DeleteWeakPointerBlock(ptr, 1u);
 				}
 			}
 			finally
