@@ -129,20 +129,20 @@ internal unsafe partial class Module1
     /// <summary>
     /// Each loop is taken from its slot and owned by its proxy; an empty slot gives a null entry.
     /// </summary>
-    internal static void MarshalCurveLoopOut(NativeBlock31* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
+    internal static void MarshalCurveLoopOut(NativeCurveLoopArray* nativeObj, ref IList<CurveLoopProxy> managedObj, _api_proxytype_tag_ownerarr tag)
     {
         long count = ((long*)nativeObj)[1];
         managedObj = new List<CurveLoopProxy>();
         for (int i = 0; i < count; i++)
         {
-            CurveLoop* loop = TakeCurveLoop(ElementAt((ColorCell*)nativeObj, i));
+            CurveLoop* loop = TakeCurveLoop(ElementAt((NativeHandleArray*)nativeObj, i));
             managedObj.Add(loop == null ? null : new CurveLoopProxy(loop, true));
         }
     }
     /// <summary>
     /// Writes each loop's native pointer into a fresh array of slots; the proxies keep their loops.
     /// </summary>
-    internal static void ConvertCurveLoopToNative(ref IList<CurveLoopProxy> managedObj, NativeBlock34* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
+    internal static void ConvertCurveLoopToNative(ref IList<CurveLoopProxy> managedObj, NativeCurveLoopArrayRef* nativeObj, ManagedProxyToNativeParameter convParam, _api_proxytype_tag_ownerarrref tag)
     {
         if (ConvertNullProxyToNative(managedObj, (long*)nativeObj, convParam, "APICurveLoopArrayTypeConverter::ManagedToNative", 2))
         {
@@ -152,7 +152,7 @@ internal unsafe partial class Module1
         ((long*)nativeObj)[1] = managedObj.Count;
         for (int i = 0; i < managedObj.Count; i++)
         {
-            ConvertCurveLoopProxyToNative(managedObj[i], (CurveLoop**)ElementAt((ColorCell*)nativeObj, i), convParam);
+            ConvertCurveLoopProxyToNative(managedObj[i], (CurveLoop**)ElementAt((NativeHandleArray*)nativeObj, i), convParam);
         }
     }
     internal static void MarshalBoundarySubfaceOut(NativeSubfaceListHandle* nativeObj, ref IList<SpatialElementBoundarySubfaceProxy> managedObj, _api_proxytype_tag_ownerarr tag)
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
         for (int i = 0; i < count; i++)
         {
             SpatialElementBoundarySubfaceProxy subface = null;
-            ConvertNativeToSubfaceProxy((NativeSubfaceHandle*)ElementAt((ColorCell*)nativeObj, i), ref subface);
+            ConvertNativeToSubfaceProxy((NativeSubfaceHandle*)ElementAt((NativeHandleArray*)nativeObj, i), ref subface);
             managedObj.Add(subface);
         }
     }

@@ -930,19 +930,19 @@ internal partial class Module1
     /// <summary>
     /// Clears only the first pointer-sized field. Anything after it keeps its prior bytes.
     /// </summary>
-    internal static unsafe NativeBlock34* ZeroBjb(NativeBlock34* self)
+    internal static unsafe NativeCurveLoopArrayRef* ZeroCurveLoopArrayRef(NativeCurveLoopArrayRef* self)
     {
         *(void**)self = null;
         return self;
     }
 
-    internal static unsafe NativeBlock31* ZeroBis(NativeBlock31* self)
+    internal static unsafe NativeCurveLoopArray* ZeroCurveLoopArray(NativeCurveLoopArray* self)
     {
         *(void**)self = null;
         return self;
     }
 
-    internal static unsafe ColorCell* ZeroBjc(ColorCell* self)
+    internal static unsafe NativeHandleArray* ZeroHandleArray(NativeHandleArray* self)
     {
         *(void**)self = null;
         return self;

@@ -36,12 +36,12 @@ internal unsafe partial class Module1
     /// An empty slot is allowed. ReportFailureMessage runs before the 184-byte block is freed, and
     /// the slot is cleared either way so a second call does nothing.
     /// </summary>
-    internal static void ReleaseFailureMessage(ft* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if ((FailureMessage*)(pObject) != null) { ReportFailureMessage(pObject); @delete((void*)pObject, 184ul); } *((long*)h) = 0L; }
+    internal static void ReleaseFailureMessage(FailureMessageOwner* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if ((FailureMessage*)(pObject) != null) { ReportFailureMessage(pObject); @delete((void*)pObject, 184ul); } *((long*)h) = 0L; }
     /// <summary>
     /// The source is cleared before the pointer is stored, so exactly one slot owns the message
     /// afterwards.
     /// </summary>
-    internal static ft* MoveFailureMessage(ft* h, ft* o) { FailureMessage* value = (FailureMessage*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
+    internal static FailureMessageOwner* MoveFailureMessage(FailureMessageOwner* h, FailureMessageOwner* o) { FailureMessage* value = (FailureMessage*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
     [SpecialName]
     internal static fz* AssignFz(fz* h, fz* other) { CopyProxyLink(((fy*)h), ((fy*)other)); return h; }
     /// <summary>
@@ -57,7 +57,7 @@ internal unsafe partial class Module1
     internal static NativeBoxRef* SetGcHandleType(NativeBoxRef* h, Type t) { IntPtr handlePointer = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t); *((long*)h) = (long)handlePointer.ToPointer(); return h; }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasProxyLink(fy* h) { return IsProxyLinkSet(h); }
-    internal static FailureMessage* TakeFailureMessage(ft* h) { long result = *((long*)h); *((long*)h) = 0L; return (FailureMessage*)result; }
+    internal static FailureMessage* TakeFailureMessage(FailureMessageOwner* h) { long result = *((long*)h); *((long*)h) = 0L; return (FailureMessage*)result; }
     internal static std.kb* GetStdKbPointer(CoordinateSystems.ka* h) { return (std.kb*)(*((long*)h)); }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsPointerNonNull(CoordinateSystems.ka* h) { int isSet; if (*((long*)h) == 0) { isSet = ((int)0); } else { isSet = ((int)1); } return (((uint)(byte)isSet) != 0); }
@@ -154,11 +154,11 @@ internal unsafe partial class Module1
     /// <summary>
     /// The source slot is zeroed so that releasing it later does not free the value now held by h.
     /// </summary>
-    internal static fx* MoveDoubleParameterValueInto(fx* h, acl* o, void* tag) { DoubleParameterValue* value = (DoubleParameterValue*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
+    internal static ParameterValueOwner* MoveDoubleParameterValueInto(ParameterValueOwner* h, DoubleParameterValueOwner* o, void* tag) { DoubleParameterValue* value = (DoubleParameterValue*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
     /// <summary>
     /// Same transfer rule as MoveDoubleParameterValueInto.
     /// </summary>
-    internal static fx* MoveSpecialParameterValueInto(fx* h, acm* o, void* tag) { SpecialParameterValue* value = (SpecialParameterValue*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
+    internal static ParameterValueOwner* MoveSpecialParameterValueInto(ParameterValueOwner* h, SpecialParameterValueOwner* o, void* tag) { SpecialParameterValue* value = (SpecialParameterValue*)(*((long*)o)); *((long*)o) = 0L; *((long*)h) = (long)value; return h; }
     /// <summary>
     /// Same null-on-mismatch rule as AsRoomElem, checked against the tag runtime class.
     /// </summary>
@@ -168,12 +168,12 @@ internal unsafe partial class Module1
     /// DestroySpecialParameterValue first, then FreeSpecialParameterValue. A null slot skips both,
     /// and the slot ends up zero in every case.
     /// </summary>
-    internal static void ReleaseSpecialParameterValue(acm* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if ((SpecialParameterValue*)(pObject) != null) { SpecialParameterValue* ptr = pObject; DestroySpecialParameterValue(ptr); FreeSpecialParameterValue(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseSpecialParameterValue(SpecialParameterValueOwner* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if ((SpecialParameterValue*)(pObject) != null) { SpecialParameterValue* ptr = pObject; DestroySpecialParameterValue(ptr); FreeSpecialParameterValue(pObject); } *((long*)h) = 0L; }
     /// <summary>
     /// Mirrors ReleaseSpecialParameterValue using DestroyDoubleParameterValue and
     /// FreeDoubleParameterValue.
     /// </summary>
-    internal static void ReleaseDoubleParameterValue(acl* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if ((DoubleParameterValue*)(pObject) != null) { DoubleParameterValue* ptr = pObject; DestroyDoubleParameterValue(ptr); FreeDoubleParameterValue(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseDoubleParameterValue(DoubleParameterValueOwner* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if ((DoubleParameterValue*)(pObject) != null) { DoubleParameterValue* ptr = pObject; DestroyDoubleParameterValue(ptr); FreeDoubleParameterValue(pObject); } *((long*)h) = 0L; }
     internal static void DestroyAdj(std.adj* h) { glo(h); }
     /// <summary>
     /// The target is zeroed first so that glx starts from an empty slot rather than reading
@@ -193,10 +193,10 @@ internal unsafe partial class Module1
     internal static double* IdentityDouble(double* _Arg) { return _Arg; }
     internal static Err* IdentityErr(Err* _Arg) { return _Arg; }
     internal static ARuntimeClass* GetSpatialElementTagRuntimeClass() { return SpatialElementTagClass(); }
-    internal static SpecialParameterValue* TakeSpecialParameterValue(acm* h) { long value = *((long*)h); *((long*)h) = 0L; return (SpecialParameterValue*)value; }
-    internal static acm* SetSpecialParameterValue(acm* h, SpecialParameterValue* p) { *((long*)h) = (long)p; return h; }
-    internal static DoubleParameterValue* TakeDoubleParameterValue(acl* h) { long value = *((long*)h); *((long*)h) = 0L; return (DoubleParameterValue*)value; }
-    internal static acl* SetDoubleParameterValue(acl* h, DoubleParameterValue* p) { *((long*)h) = (long)p; return h; }
+    internal static SpecialParameterValue* TakeSpecialParameterValue(SpecialParameterValueOwner* h) { long value = *((long*)h); *((long*)h) = 0L; return (SpecialParameterValue*)value; }
+    internal static SpecialParameterValueOwner* SetSpecialParameterValue(SpecialParameterValueOwner* h, SpecialParameterValue* p) { *((long*)h) = (long)p; return h; }
+    internal static DoubleParameterValue* TakeDoubleParameterValue(DoubleParameterValueOwner* h) { long value = *((long*)h); *((long*)h) = 0L; return (DoubleParameterValue*)value; }
+    internal static DoubleParameterValueOwner* SetDoubleParameterValue(DoubleParameterValueOwner* h, DoubleParameterValue* p) { *((long*)h) = (long)p; return h; }
     /// <summary>
     /// memmove tolerates overlapping ranges. count is in elements and the trivial flag is ignored.
     /// Example: 3 elements move 24 bytes.

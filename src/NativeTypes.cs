@@ -211,7 +211,7 @@ internal struct CircuitId
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct ColorCell
+internal struct NativeHandleArray
 {
 	private long m_data;
 }
@@ -369,35 +369,35 @@ internal struct LeaderStartCondition
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct LongBlockEightB
+internal struct NativeZoneLink
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct LongBlockEightC
+internal struct NativeRoomLink
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct LongBlockEightE
+internal struct NativeElementLink
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct NativeBlock31
+internal struct NativeCurveLoopArray
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct NativeBlock34
+internal struct NativeCurveLoopArrayRef
 {
 	private long m_data;
 }
@@ -844,14 +844,14 @@ internal struct ac
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct acl
+internal struct DoubleParameterValueOwner
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct acm
+internal struct SpecialParameterValueOwner
 {
 	private long m_data;
 }
@@ -1035,14 +1035,14 @@ internal struct fl
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct ft
+internal struct FailureMessageOwner
 {
 	private long m_data;
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 [NativeCppClass]
-internal struct fx
+internal struct ParameterValueOwner
 {
 	private long m_data;
 }

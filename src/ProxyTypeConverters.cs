@@ -72,7 +72,7 @@ internal unsafe partial class Module1
     {
         ConvertGenericZoneDomainDataProxyToNative(managedObj, nativeObj, convParam);
     }
-    internal static void ToNativeCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeBlock34* nativeObj, ManagedProxyToNativeParameter convParam)
+    internal static void ToNativeCurveLoopList(ref IList<CurveLoopProxy> managedObj, NativeCurveLoopArrayRef* nativeObj, ManagedProxyToNativeParameter convParam)
     {
         // The ownerarrref tag selects the overload that writes loops into caller-provided native
         // storage.
@@ -97,7 +97,7 @@ internal unsafe partial class Module1
         // Builds the proxy from the id value read through the pointer.
         managedObj = new ElementIdProxy(*nativeObj);
     }
-    internal static void FromNativeCurveLoopList(NativeBlock31* nativeObj, ref IList<CurveLoopProxy> managedObj)
+    internal static void FromNativeCurveLoopList(NativeCurveLoopArray* nativeObj, ref IList<CurveLoopProxy> managedObj)
     {
         // The ownerarr tag selects the overload for native arrays that own their elements.
         _api_proxytype_tag_ownerarr h;
@@ -659,7 +659,7 @@ internal unsafe partial class Module1
     internal static void NoOpReleaseBnw(bnw* h)
     {
     }
-    internal static NativeCurveLoopHandle* ElementAt(ColorCell* h, int n)
+    internal static NativeCurveLoopHandle* ElementAt(NativeHandleArray* h, int n)
     {
         // Each slot is one 8-byte handle at base + n * 8. For example, n = 3 gives the address 24
         // bytes past the base pointer held in h. Nothing checks n, so it must lie inside the block
@@ -696,7 +696,7 @@ internal unsafe partial class Module1
         *(void**)h = A_0;
         return h;
     }
-    internal static void* ReleaseBhr(LongBlockEightE* h, uint A_0)
+    internal static void* ReleaseElementLink(NativeElementLink* h, uint A_0)
     {
         ReleaseProxyLink((ProxyLink*)h);
         // Bit 0 of A_0 decides whether the 8-byte handle storage is also deleted. When it is
@@ -744,7 +744,7 @@ internal unsafe partial class Module1
         }
         return h;
     }
-    internal static void* ReleaseBhnLink(LongBlockEightB* h, uint A_0)
+    internal static void* ReleaseZoneLink(NativeZoneLink* h, uint A_0)
     {
         ReleaseProxyLink((ProxyLink*)h);
         if ((A_0 & 1) != 0)
@@ -770,7 +770,7 @@ internal unsafe partial class Module1
         }
         return h;
     }
-    internal static void* ReleaseBhmLink(LongBlockEightC* h, uint A_0)
+    internal static void* ReleaseRoomLink(NativeRoomLink* h, uint A_0)
     {
         ReleaseProxyLink((ProxyLink*)h);
         if ((A_0 & 1) != 0)
@@ -782,7 +782,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Releases only the link. The 8-byte storage of h stays allocated and belongs to the caller.
     /// </summary>
-    internal static void ReleaseBhrLinkOnly(LongBlockEightE* h)
+    internal static void ReleaseElementLinkOnly(NativeElementLink* h)
     {
         ReleaseProxyLink((ProxyLink*)h);
     }
@@ -794,11 +794,11 @@ internal unsafe partial class Module1
     {
         ReleaseProxyLink((ProxyLink*)h);
     }
-    internal static void ReleaseBhnLinkOnly(LongBlockEightB* h)
+    internal static void ReleaseZoneLinkOnly(NativeZoneLink* h)
     {
         ReleaseProxyLink((ProxyLink*)h);
     }
-    internal static void ReleaseBhmLinkOnly(LongBlockEightC* h)
+    internal static void ReleaseRoomLinkOnly(NativeRoomLink* h)
     {
         ReleaseProxyLink((ProxyLink*)h);
     }

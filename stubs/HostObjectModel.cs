@@ -31,7 +31,7 @@
 //   ElementId           8-byte long value.
 //   CircuitId           4-byte int value.
 //   link slot           8 bytes holding the target pointer, or 0 (ProxyLink, fy, fz,
-//                       WeakPointerBlock, LongBlockEight*, Native...Link).
+//                       WeakPointerBlock, Native...Link).
 //   element id set      +0 pointer to an array of 8-byte ElementIds, +8 long count
 //                       (NativeElementIdSet, and std.mv / mw for the lookup in FindElementIdNode).
 //   AString             8-byte slot holding a pointer to a NUL-terminated UTF-16 buffer, or 0.

@@ -54,17 +54,17 @@ public unsafe class MemoryTests
     public void SlotsMoveTakeAndReleaseTheirValues()
     {
         long source = (long)Module1.@new(184), target = 0;
-        Module1.MoveFailureMessage((ft*)&target, (ft*)&source);
+        Module1.MoveFailureMessage((FailureMessageOwner*)&target, (FailureMessageOwner*)&source);
         Assert.Equal(0, source);
-        Module1.ReleaseFailureMessage((ft*)&target);
-        Module1.ReleaseFailureMessage((ft*)&target);
+        Module1.ReleaseFailureMessage((FailureMessageOwner*)&target);
+        Module1.ReleaseFailureMessage((FailureMessageOwner*)&target);
         Assert.Equal(0, target);
 
         long value = 0, taken = 0;
-        Module1.SetDoubleParameterValue((acl*)&value, (DoubleParameterValue*)Module1.@new(32));
-        Module1.MoveDoubleParameterValueInto((fx*)&taken, (acl*)&value, null);
+        Module1.SetDoubleParameterValue((DoubleParameterValueOwner*)&value, (DoubleParameterValue*)Module1.@new(32));
+        Module1.MoveDoubleParameterValueInto((ParameterValueOwner*)&taken, (DoubleParameterValueOwner*)&value, null);
         Assert.Equal(0, value);
-        Assert.True(Module1.TakeDoubleParameterValue((acl*)&taken) != null);
+        Assert.True(Module1.TakeDoubleParameterValue((DoubleParameterValueOwner*)&taken) != null);
         Assert.Equal(0, taken);
     }
 

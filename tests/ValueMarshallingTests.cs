@@ -83,7 +83,7 @@ public unsafe class ValueMarshallingTests
         void** loops = stackalloc void*[] { Native.Object(), null };
         long* loopList = stackalloc long[] { (long)loops, 2 };
         IList<CurveLoopProxy> loopProxies = null;
-        Module1.FromNativeCurveLoopList((NativeBlock31*)loopList, ref loopProxies);
+        Module1.FromNativeCurveLoopList((NativeCurveLoopArray*)loopList, ref loopProxies);
         void** subfaces = stackalloc void*[] { Module1.@new(72) };
         long* subfaceList = stackalloc long[] { (long)subfaces, 1 };
         IList<SpatialElementBoundarySubfaceProxy> subfaceProxies = null;
@@ -96,7 +96,7 @@ public unsafe class ValueMarshallingTests
         Assert.True(subfaces[0] == null);
 
         long* nativeLoops = stackalloc long[2];
-        Module1.ToNativeCurveLoopList(ref loopProxies, (NativeBlock34*)nativeLoops, null);
+        Module1.ToNativeCurveLoopList(ref loopProxies, (NativeCurveLoopArrayRef*)nativeLoops, null);
         Assert.True(*(CurveLoop**)nativeLoops[0] == loopProxies[0].getNativeObjectAsCurveLoop());
         loopProxies[0].Dispose();
         subfaceProxies[0].Dispose();

@@ -6,7 +6,7 @@ namespace Autodesk.Revit
         /// Native weak pointer that is null when unset or already deleted, so deletion is
         /// idempotent.
         /// </summary>
-        private unsafe global::LongBlockEightE* m_weakPtr;
+        private unsafe global::NativeElementLink* m_weakPtr;
 
         private unsafe void DestroyReference()
         {
@@ -28,10 +28,10 @@ namespace Autodesk.Revit
         {
             try
             {
-                global::LongBlockEightE* weakPtr = this.m_weakPtr;
+                global::NativeElementLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseBhr(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseElementLink(weakPtr, 1u);
                 }
             }
             finally

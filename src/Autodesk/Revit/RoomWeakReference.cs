@@ -6,7 +6,7 @@ namespace Autodesk.Revit
         /// Native weak pointer; it is null before it is set and after deletion, and
         /// deleteWeakPointer relies on that.
         /// </summary>
-        private unsafe global::LongBlockEightC* m_weakPtr;
+        private unsafe global::NativeRoomLink* m_weakPtr;
 
         private unsafe void DestroyReference()
         {
@@ -28,10 +28,10 @@ namespace Autodesk.Revit
         {
             try
             {
-                global::LongBlockEightC* weakPtr = this.m_weakPtr;
+                global::NativeRoomLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseBhmLink(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseRoomLink(weakPtr, 1u);
                 }
             }
             finally

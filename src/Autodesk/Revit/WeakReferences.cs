@@ -8,7 +8,7 @@ namespace Autodesk.Revit
     {
         internal unsafe ElementWeakReference(global::AObject* pObject)
         {
-            this.m_weakPtr = (global::LongBlockEightE*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
+            this.m_weakPtr = (global::NativeElementLink*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
         }
 
         internal unsafe bool isValid()
@@ -26,7 +26,7 @@ namespace Autodesk.Revit
     {
         internal unsafe RoomWeakReference(global::RoomElemDomainData* pObject)
         {
-            this.m_weakPtr = (global::LongBlockEightC*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
+            this.m_weakPtr = (global::NativeRoomLink*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
         }
 
         internal unsafe bool isValid()
@@ -44,7 +44,7 @@ namespace Autodesk.Revit
     {
         internal unsafe ZoneWeakReference(global::GenericZoneDomainData* pObject)
         {
-            this.m_weakPtr = (global::LongBlockEightB*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
+            this.m_weakPtr = (global::NativeZoneLink*)Module1.NewProxyLink((global::ReferenceableClass*)pObject);
         }
 
         internal unsafe bool isValid()

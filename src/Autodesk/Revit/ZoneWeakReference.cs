@@ -6,7 +6,7 @@ namespace Autodesk.Revit
         /// Null both before the pointer is assigned and after it is deleted, which is what
         /// deleteWeakPointer checks for.
         /// </summary>
-        private unsafe global::LongBlockEightB* m_weakPtr;
+        private unsafe global::NativeZoneLink* m_weakPtr;
 
         private unsafe void DestroyReference()
         {
@@ -27,10 +27,10 @@ namespace Autodesk.Revit
         {
             try
             {
-                global::LongBlockEightB* weakPtr = this.m_weakPtr;
+                global::NativeZoneLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseBhnLink(weakPtr, 1u);
+                    void* deleted = Module1.ReleaseZoneLink(weakPtr, 1u);
                 }
             }
             finally
