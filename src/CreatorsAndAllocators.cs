@@ -389,7 +389,7 @@ internal partial class Module1
 
     internal static unsafe ulong GetCqMaxSize(std.cq* self)
     {
-        return 9223372036854775807uL;
+        return long.MaxValue;
     }
 
     [SpecialName]
@@ -469,7 +469,7 @@ internal partial class Module1
         ulong _Cap = *_Capacity;
         // Counts above 2^63 - 1 would overflow the multiply by 2 in 64 bits, so ThrowLengthError is
         // called before the size is computed.
-        if (_Cap > 9223372036854775807uL)
+        if (_Cap > long.MaxValue)
         {
             ThrowLengthError();
         }
@@ -506,7 +506,7 @@ internal partial class Module1
 
     internal static long GetLongMax()
     {
-        return 9223372036854775807;
+        return long.MaxValue;
     }
 
     internal static unsafe std.va* ReturnVa(std.va* _Val)
@@ -570,7 +570,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong GetXcMaxSize(std.xc* allocator)
     {
-        return 18446744073709551615uL;
+        return ulong.MaxValue;
     }
 
     internal static unsafe std.xm* CastUzToXmAlias(std.uz* self)
@@ -661,7 +661,7 @@ internal partial class Module1
     internal static unsafe char* AllocateCharsCount(std.xm* _Al, ulong* _Count)
     {
         ulong _Counta = *_Count;
-        if (_Counta > 9223372036854775807uL)
+        if (_Counta > long.MaxValue)
         {
             ThrowLengthError();
         }
@@ -716,7 +716,7 @@ internal partial class Module1
 
     internal static unsafe ulong GetXmMaxSize(std.xm* allocator)
     {
-        return 9223372036854775807uL;
+        return long.MaxValue;
     }
 
     internal static unsafe void CopySByteAlt(sbyte* _Left, sbyte* _Right)
@@ -761,7 +761,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe char* AllocateCharsFromCount(std.xm* self, ulong _Count)
     {
-        if (_Count > 9223372036854775807uL)
+        if (_Count > long.MaxValue)
         {
             ThrowLengthError();
         }
@@ -779,7 +779,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong GetCharByteSize(ulong _Count)
     {
-        if (_Count > 9223372036854775807uL)
+        if (_Count > long.MaxValue)
         {
             ThrowLengthError();
         }
