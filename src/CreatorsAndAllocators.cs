@@ -248,17 +248,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool HasValue(std.asl* self)
     {
-        byte flag;
-        if (*(OnDetachedField.OnDetachedFieldConcept**)self == null)
-        {
-            flag = 0;
-        }
-        else
-        {
-            flag = 1;
-        }
-        byte nRetVal = flag;
-        return nRetVal != 0;
+        return *(OnDetachedField.OnDetachedFieldConcept**)self != null;
     }
 
     /// <summary>
@@ -480,7 +470,7 @@ internal partial class Module1
 
     internal static unsafe void AssignCharPointer(char** _Obj, char** _Val)
     {
-        *(Char**)_Obj = *_Val;
+        *_Obj = *_Val;
     }
 
     internal static unsafe char* ReturnCharPointer(char* _Ptr)
@@ -596,7 +586,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateChars(std.xm* _Al, char* _Old_ptr, ulong _Capacity)
     {
-        DeallocateBytes((void*)(_Old_ptr), (_Capacity + 1) * 2uL);
+        DeallocateBytes(_Old_ptr, (_Capacity + 1) * 2uL);
     }
 
     internal static unsafe void SwapCqStorage(std.cq* self, std.cq* _Right)
@@ -608,7 +598,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateSBytes(std.xc* _Al, sbyte* _Old_ptr, ulong _Capacity)
     {
-        DeallocateBytes((void*)(_Old_ptr), _Capacity + 1);
+        DeallocateBytes(_Old_ptr, _Capacity + 1);
     }
 
     internal static unsafe void CopySByte(sbyte* _Left, sbyte* _Right)
@@ -618,7 +608,7 @@ internal partial class Module1
 
     internal static unsafe void CopyChar(char* _Left, char* _Right)
     {
-        *(ushort*)_Left = (ushort)*(ushort*)_Right;
+        *_Left = *_Right;
     }
 
     internal static unsafe sbyte** ReturnSBytePointerRef(sbyte** _Arg)
@@ -726,7 +716,7 @@ internal partial class Module1
 
     internal static unsafe void CopyCharAlt(char* _Left, char* _Right)
     {
-        *(ushort*)_Left = (ushort)*(ushort*)_Right;
+        *_Left = *_Right;
     }
 
     /// <summary>
@@ -735,12 +725,12 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DeallocateCharsCount(std.xm* self, char* _Ptr, ulong _Count)
     {
-        DeallocateBytes((void*)(_Ptr), _Count * 2uL);
+        DeallocateBytes(_Ptr, _Count * 2uL);
     }
 
     internal static unsafe void DeallocateSBytesCount(std.xc* self, sbyte* _Ptr, ulong _Count)
     {
-        DeallocateBytes((void*)(_Ptr), _Count);
+        DeallocateBytes(_Ptr, _Count);
     }
 
     internal static unsafe void* AllocateBytes(ulong _Bytes)
@@ -1204,7 +1194,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConvertBoolToNative(ref bool managedObj, bool* nativeObj, ManagedProxyToNativeParameter convParam)
     {
-        byte num = ((!managedObj) ? ((byte)0) : ((byte)1));
-        *(sbyte*)nativeObj = (sbyte)num;
+        *(byte*)nativeObj = managedObj ? (byte)1 : (byte)0;
     }
 }

@@ -118,16 +118,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool HasStoredObject()
 	{
-		int num;
-		if (GetStoredHandleTarget() == null)
-		{
-			num = 0;
-		}
-		else
-		{
-			num = 1;
-		}
-		return (byte)num != 0;
+		return GetStoredHandleTarget() != null;
 	}
 
 	[SecurityCritical]
@@ -221,9 +212,8 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_m()
 	{
-		bool flag = true;
 		int result = 0;
-		if (EnsureStoredObject() == flag)
+		if (EnsureStoredObject())
 		{
 			// 256 bytes hold 32 eight-byte function pointers, which matches the list size of 32.
 			// Begin and end start equal, so the list is empty.
@@ -242,8 +232,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static int _initatexit_app_domain()
 	{
-		bool flag = true;
-		if (EnsureStoredObject() == flag)
+		if (EnsureStoredObject())
 		{
 			// This is the same 256-byte, 32-entry layout as _initatexit_m. Unlike that method,
 			// this one returns 1 even when the stored object is missing.

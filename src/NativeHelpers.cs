@@ -36,7 +36,7 @@ internal unsafe partial class Module1
     /// An empty slot is allowed. ReportFailureMessage runs before the 184-byte block is freed, and
     /// the slot is cleared either way so a second call does nothing.
     /// </summary>
-    internal static void ReleaseFailureMessage(FailureMessageOwner* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if ((FailureMessage*)(pObject) != null) { ReportFailureMessage(pObject); @delete((void*)pObject, 184ul); } *((long*)h) = 0L; }
+    internal static void ReleaseFailureMessage(FailureMessageOwner* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if (pObject != null) { ReportFailureMessage(pObject); @delete((void*)pObject, 184ul); } *((long*)h) = 0L; }
     /// <summary>
     /// The source is cleared before the pointer is stored, so exactly one slot owns the message
     /// afterwards.
@@ -60,7 +60,7 @@ internal unsafe partial class Module1
     internal static FailureMessage* TakeFailureMessage(FailureMessageOwner* h) { long result = *((long*)h); *((long*)h) = 0L; return (FailureMessage*)result; }
     internal static std.kb* GetStdKbPointer(CoordinateSystems.ka* h) { return (std.kb*)(*((long*)h)); }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsPointerNonNull(CoordinateSystems.ka* h) { int isSet; if (*((long*)h) == 0) { isSet = ((int)0); } else { isSet = ((int)1); } return (((uint)(byte)isSet) != 0); }
+    internal static bool IsPointerNonNull(CoordinateSystems.ka* h) { return *((long*)h) != 0; }
     internal static CoordinateSystems.ka* ResetPointer(CoordinateSystems.ka* h) { *((long*)h) = 0L; return h; }
     internal static std.kb* IdentityKb(std.kb* _Arg) { return _Arg; }
     internal static void DeallocateKbBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr, ulong _Count) { FreeArray((void*)_Ptr); }
@@ -74,7 +74,7 @@ internal unsafe partial class Module1
     /// An empty slot is a no-op. Otherwise the contents are torn down by DestroyElementIdSet before
     /// the block is freed, and the slot is then zeroed so a repeated call does nothing.
     /// </summary>
-    internal static void ReleaseIfNonNull(CoordinateSystems.ka* h) { ulong pointerValue = (ulong)(*((long*)h)); int isSet; if (pointerValue == 0) { isSet = ((int)0); } else { isSet = ((int)1); } if ((((byte)isSet) != 0)) { long target = (long)pointerValue; DestroyElementIdSet((std.mv*)target); FreeArray((void*)(*((long*)h))); *((long*)h) = 0L; } }
+    internal static void ReleaseIfNonNull(CoordinateSystems.ka* h) { long pointerValue = *((long*)h); if (pointerValue != 0) { DestroyElementIdSet((std.mv*)pointerValue); FreeArray((void*)pointerValue); *((long*)h) = 0L; } }
     internal static void DeallocateMvBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr) { DestroyElementIdSet(((std.mv*)_Ptr)); }
     internal static void DeallocateRawBuffer(CoordinateSystems.la* h, void* p, ulong count) { FreeArray(p); }
     internal static std.kb* AllocateKbObjects(CoordinateSystems.la* h, ulong nObjects) { return (std.kb*)AllocateArray(nObjects, 16ul); }
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
     /// Returns null for a null input or for an object whose runtime class check fails; it never
     /// throws.
     /// </summary>
-    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = RoomElemClass(); if (IsKindOf(pObject, pThisClass)) { result = ((RoomElem*)pObject); } else { result = ((RoomElem*)0); } } else { result = ((RoomElem*)0); } return result; }
+    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if (pObject != null) { if (IsKindOf(pObject, RoomElemClass())) { result = ((RoomElem*)pObject); } else { result = ((RoomElem*)0); } } else { result = ((RoomElem*)0); } return result; }
     internal static ARuntimeClass* GetRoomElemRuntimeClass() { return RoomElemClass(); }
     internal static void @delete(void* pointer, void* place, ac.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ac.__clr_placement_new_t tag) { return _Where; }
@@ -162,18 +162,18 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same null-on-mismatch rule as AsRoomElem, checked against the tag runtime class.
     /// </summary>
-    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if ((AObject*)(pObject) != null) { ARuntimeClass* pThisClass = SpatialElementTagClass(); if (IsKindOf(pObject, pThisClass)) { result = ((SpatialElementTag*)pObject); } else { result = ((SpatialElementTag*)0); } } else { result = ((SpatialElementTag*)0); } return result; }
+    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if (pObject != null) { if (IsKindOf(pObject, SpatialElementTagClass())) { result = ((SpatialElementTag*)pObject); } else { result = ((SpatialElementTag*)0); } } else { result = ((SpatialElementTag*)0); } return result; }
     /// <summary>
     /// Same two steps as DeleteSpecialParameterValue with the free bit set:
     /// DestroySpecialParameterValue first, then FreeSpecialParameterValue. A null slot skips both,
     /// and the slot ends up zero in every case.
     /// </summary>
-    internal static void ReleaseSpecialParameterValue(SpecialParameterValueOwner* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if ((SpecialParameterValue*)(pObject) != null) { SpecialParameterValue* ptr = pObject; DestroySpecialParameterValue(ptr); FreeSpecialParameterValue(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseSpecialParameterValue(SpecialParameterValueOwner* h) { SpecialParameterValue* pObject = (SpecialParameterValue*)(*((long*)h)); if (pObject != null) { DestroySpecialParameterValue(pObject); FreeSpecialParameterValue(pObject); } *((long*)h) = 0L; }
     /// <summary>
     /// Mirrors ReleaseSpecialParameterValue using DestroyDoubleParameterValue and
     /// FreeDoubleParameterValue.
     /// </summary>
-    internal static void ReleaseDoubleParameterValue(DoubleParameterValueOwner* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if ((DoubleParameterValue*)(pObject) != null) { DoubleParameterValue* ptr = pObject; DestroyDoubleParameterValue(ptr); FreeDoubleParameterValue(pObject); } *((long*)h) = 0L; }
+    internal static void ReleaseDoubleParameterValue(DoubleParameterValueOwner* h) { DoubleParameterValue* pObject = (DoubleParameterValue*)(*((long*)h)); if (pObject != null) { DestroyDoubleParameterValue(pObject); FreeDoubleParameterValue(pObject); } *((long*)h) = 0L; }
     internal static void DestroyAdj(std.adj* h) { glo(h); }
     /// <summary>
     /// The target is zeroed first so that glx starts from an empty slot rather than reading
@@ -201,11 +201,11 @@ internal unsafe partial class Module1
     /// memmove tolerates overlapping ranges. count is in elements and the trivial flag is ignored.
     /// Example: 3 elements move 24 bytes.
     /// </summary>
-    internal static void MoveEightByteElements(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool trivial) { memmove(toObj, fromObj, count * (ulong) 8); }
+    internal static void MoveEightByteElements(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool trivial) { memmove(toObj, fromObj, count * 8); }
     /// <summary>
     /// Example: 3 elements of 48 bytes move 144 bytes.
     /// </summary>
-    internal static void MoveFortyEightByteElements(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool trivial) { memmove(toObj, fromObj, count * (ulong) 48); }
+    internal static void MoveFortyEightByteElements(void* toObj, void* fromObj, ulong count, [MarshalAs(UnmanagedType.U1)] bool trivial) { memmove(toObj, fromObj, count * 48); }
     /// <summary>
     /// 48 must match the allocated size of GRepHolder.
     /// </summary>
@@ -216,7 +216,7 @@ internal unsafe partial class Module1
     /// The destination capacity passed to memcpy_s equals the byte count, so the destination must
     /// hold at least count doubles.
     /// </summary>
-    internal static void CopyDoubleArray(void* toObj, void* fromObj, ulong count) { ulong byteCount = count * (ulong) 8; memcpy_s(toObj, byteCount, fromObj, byteCount); }
+    internal static void CopyDoubleArray(void* toObj, void* fromObj, ulong count) { ulong byteCount = count * 8; memcpy_s(toObj, byteCount, fromObj, byteCount); }
     internal static void NoOpSizedFree(ulong size, void* pointer) {}
     internal static void @delete(void* pointer, void* place, ad.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ad.__clr_placement_new_t tag) { return _Where; }
@@ -296,18 +296,17 @@ internal unsafe partial class Module1
     internal static void DestroyCriticalSectionStub(ATL.CComCriticalSection* h) {}
     /// <summary>
     /// Returns 0 when the section is initialised. On failure GetLastError is read straight away,
-    /// before any other API call can overwrite it, and is converted with the same rule as
-    /// HRESULT_FROM_WIN32.
+    /// before any other API call can overwrite it, and is converted by HRESULT_FROM_WIN32.
     /// </summary>
-    internal static int InitializeCriticalSectionWrapper(ATL.CComCriticalSection* h) { uint error; int result = 0; if (InitializeCriticalSectionEx(((_RTL_CRITICAL_SECTION*)h), (uint)0, (uint)0) == 0) { error = GetLastError(); uint num; if ((int)(error) <= 0) { num = (error); } else { num = ((error & 65535) | 2147942400U); } result = (int)num; } return result; }
-    internal static int DeleteCriticalSectionWrapper(ATL.CComCriticalSection* h) { DeleteCriticalSection(((_RTL_CRITICAL_SECTION*)h)); return (int)(0); }
+    internal static int InitializeCriticalSectionWrapper(ATL.CComCriticalSection* h) { int result = 0; if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)h, 0, 0) == 0) { result = HRESULT_FROM_WIN32(GetLastError()); } return result; }
+    internal static int DeleteCriticalSectionWrapper(ATL.CComCriticalSection* h) { DeleteCriticalSection((_RTL_CRITICAL_SECTION*)h); return 0; }
     /// <summary>
     /// A null BSTR yields null rather than an empty string. Otherwise the copy goes by byte length,
     /// so embedded nulls and odd byte counts are kept.
     /// </summary>
-    internal static char* CopyBstr(ATL.CComBSTR* h) { ulong num = (ulong)(*((long*)h)); if ((byte)((num != 0) ? 0 : 1) != 0) { return ((char*)0); } if (num != 0) { uint length = SysStringByteLen((char*)num); return SysAllocStringByteLen((sbyte*)(*((long*)h)), length); } return SysAllocStringByteLen(null, 0U); }
+    internal static char* CopyBstr(ATL.CComBSTR* h) { ulong num = (ulong)(*((long*)h)); if (num == 0) { return null; } if (num != 0) { uint length = SysStringByteLen((char*)num); return SysAllocStringByteLen((sbyte*)(*((long*)h)), length); } return SysAllocStringByteLen(null, 0U); }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool IsBstrEmpty(ATL.CComBSTR* h) { return (byte)((*((long*)h) != 0) ? 0 : 1) != 0; }
+    internal static bool IsBstrEmpty(ATL.CComBSTR* h) { return *((long*)h) == 0; }
     internal static int CopyVariant(ATL.CComVariant* h, tagVARIANT* pSrc) { return VariantCopy(((tagVARIANT*)h), pSrc); }
     internal static void InitNilStringData(ATL.CNilStringData* h, ATL.IAtlStringMgr* pMgr) { *((long*)h) = (long)pMgr; }
     [SpecialName]
@@ -350,7 +349,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The comparison is unsigned, and a tie returns _Left.
     /// </summary>
-    internal static ulong* MaxUlong(ulong* _Left, ulong* _Right) { ulong* result; if ((ulong)(*((long*)_Left)) >= (ulong)(*((long*)_Right))) { result = _Left; } else { result = _Right; } return result; }
+    internal static ulong* MaxUlong(ulong* _Left, ulong* _Right) { ulong* result; if (*_Left >= *_Right) { result = _Left; } else { result = _Right; } return result; }
     /// <summary>
     /// The source count is ignored, so a copied object starts with zero references.
     /// </summary>

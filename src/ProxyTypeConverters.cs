@@ -50,7 +50,7 @@ internal unsafe partial class Module1
     {
         // The handle is one 64-bit pointer, and zero means empty. The second parameter is not
         // read.
-        return (byte)(*(long*)x == 0 ? 1 : 0) != 0;
+        return *(long*)x == 0;
     }
     internal static void FromNativeZoneGeometricDefinition(ZoneGeometricDefinition.Enum* nativeObj, ref ZoneGeometricDefinitionProxy managedObj)
     {
@@ -106,13 +106,13 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNullCurve(NativeCurveHandle* x, void* __unnamed001)
     {
-        return (byte)(*(long*)x == 0 ? 1 : 0) != 0;
+        return *(long*)x == 0;
     }
     internal static void FromNativeCurve(NativeCurveHandle* nativeObj, ref CurveProxy managedObj)
     {
         // A zero handle yields a null proxy instead of reaching the converter. Callers must
         // therefore accept a null curve.
-        if ((byte)(*(long*)nativeObj == 0 ? 1 : 0) != 0)
+        if (*(long*)nativeObj == 0)
         {
             managedObj = null;
         }
@@ -132,12 +132,12 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNullSubface(NativeSubfaceHandle* x, void* __unnamed001)
     {
-        return (byte)(*(long*)x == 0 ? 1 : 0) != 0;
+        return *(long*)x == 0;
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static bool IsNullGeometryResults(NativeGeometryResultsHandle* x, void* __unnamed001)
     {
-        return (byte)(*(long*)x == 0 ? 1 : 0) != 0;
+        return *(long*)x == 0;
     }
     internal static void FromNativeLinkElementId(HostOrLinkElementId* nativeObj, ref LinkElementIdProxy managedObj)
     {
@@ -178,7 +178,7 @@ internal unsafe partial class Module1
     {
         // As with curves, a zero handle maps to a null proxy. The handle's pointer is not taken
         // here.
-        if ((byte)(*(long*)nativeObj == 0 ? 1 : 0) != 0)
+        if (*(long*)nativeObj == 0)
         {
             managedObj = null;
         }
@@ -320,7 +320,7 @@ internal unsafe partial class Module1
     internal static bool IsNotEqualNative(blx* h, adz* x)
     {
         // The exact negation of AreEqualNative, returned as a one-byte bool.
-        return (byte)(!AreEqualNative(h, x) ? 1 : 0) != 0;
+        return !AreEqualNative(h, x);
     }
     internal static GCurve* TakeCurve(NativeCurveHandle* h)
     {
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
     }
     internal static void FromNativeCurve(NativeCurveHandle* nativeObj, ref CurveProxy managedObj, _api_proxytype_tag_owner __unnamed002)
     {
-        if ((byte)(*(long*)nativeObj == 0 ? 1 : 0) != 0)
+        if (*(long*)nativeObj == 0)
         {
             managedObj = null;
         }
@@ -496,7 +496,7 @@ internal unsafe partial class Module1
     }
     internal static void FromNativeGeometryResults(NativeGeometryResultsHandle* nativeObj, ref SpatialElementGeometryResultsProxy managedObj, _api_proxytype_tag_owner __unnamed002)
     {
-        if ((byte)(*(long*)nativeObj == 0 ? 1 : 0) != 0)
+        if (*(long*)nativeObj == 0)
         {
             managedObj = null;
         }
