@@ -31,7 +31,7 @@ namespace Autodesk.Revit
                 global::NativeElementLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseElementLink(weakPtr, 1u);
+                    Module1.ReleaseElementLink(weakPtr, 1u);
                 }
             }
             finally

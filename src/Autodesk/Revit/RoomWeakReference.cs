@@ -31,7 +31,7 @@ namespace Autodesk.Revit
                 global::NativeRoomLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseRoomLink(weakPtr, 1u);
+                    Module1.ReleaseRoomLink(weakPtr, 1u);
                 }
             }
             finally

@@ -30,7 +30,7 @@ namespace Autodesk.Revit
                 global::NativeZoneLink* weakPtr = this.m_weakPtr;
                 if (weakPtr != null)
                 {
-                    void* deleted = Module1.ReleaseZoneLink(weakPtr, 1u);
+                    Module1.ReleaseZoneLink(weakPtr, 1u);
                 }
             }
             finally

@@ -76,9 +76,7 @@ namespace Autodesk.Revit.Proxy.DB
 
         internal unsafe global::RoomElemDomainData* getNativeObjectAsRoomElemDomainData()
         {
-            global::RoomElemDomainData* validObject;
-            validObject = this.getValidObject();
-            return validObject;
+            return this.getValidObject();
         }
 
         /// <summary>
@@ -96,7 +94,7 @@ namespace Autodesk.Revit.Proxy.DB
                 }
                 finally
                 {
-                    ((global::System.IDisposable)this.m_wpRefObject).Dispose();
+                    this.m_wpRefObject.Dispose();
                 }
             }
             else

@@ -332,18 +332,15 @@ namespace Autodesk.Revit.Proxy.DB
 		internal unsafe PlanCircuitProxy(PlanCircuit* @object, [MarshalAs(UnmanagedType.U1)] bool owned)
 			: base(0L, owned)
 		{
-			bool num = true;
 			m_pPlanCircuit = @object;
 			bool flag = false;
 			try
 			{
 				// Only the non-owning form is accepted here, so owned=true throws before the proxy
 				// is fully built, and the finally block below then disposes the base.
-				if (num == owned)
+				if (owned)
 				{
-					Exceptions.FunctionIdProxy A_0 = new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 35, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::PlanCircuitProxy");
-					string A_ = "Illegal use of owned=true for the construction of the API object.";
-					throw new Exceptions.InvalidOperationExceptionProxy(A_0, A_);
+					throw new Exceptions.InvalidOperationExceptionProxy(new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 35, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::PlanCircuitProxy"), "Illegal use of owned=true for the construction of the API object.");
 				}
 				flag = true;
 			}
@@ -438,29 +435,23 @@ namespace Autodesk.Revit.Proxy.DB
 		{
 			// A null argument sorts before this instance, so a non-null circuit always compares
 			// greater than null.
-			if ((object)otherDef == null)
+			if (otherDef == null)
 			{
 				return 1;
 			}
 			ElementId* phaseId = otherDef.getPhaseId();
-			ElementId* ptr;
-			CircuitId* otherId;
-			CircuitId* thisId;
-			ElementId* ptr2;
 			// Phase order is checked first. Circuit ids are compared only when ElementIdsOrdered
 			// holds for the other phase against this phase.
-			if (Module1.ElementIdsOrdered(phaseId, ptr2 = getPhaseId()))
+			if (Module1.ElementIdsOrdered(phaseId, getPhaseId()))
 			{
-				otherId = otherDef.getCircuitId();
 				// The "differ" test is tried before the "equal" test. A pair that passes neither
 				// falls through to 1.
-				if (Module1.CircuitIdsDiffer(otherId, thisId = getCircuitId()))
+				if (Module1.CircuitIdsDiffer(otherDef.getCircuitId(), getCircuitId()))
 				{
 					GC.KeepAlive(this);
 					return -1;
 				}
-				otherId = otherDef.getCircuitId();
-				if (Module1.CircuitIdsEqual(otherId, thisId = getCircuitId()))
+				if (Module1.CircuitIdsEqual(otherDef.getCircuitId(), getCircuitId()))
 				{
 					GC.KeepAlive(this);
 					return 0;
@@ -468,7 +459,7 @@ namespace Autodesk.Revit.Proxy.DB
 				return 1;
 			}
 			// When the phase order test fails, equal phase ids give -1 and anything else gives 1.
-			if (Module1.ElementIdsEqualByValue(phaseId = otherDef.getPhaseId(), ptr = getPhaseId()))
+			if (Module1.ElementIdsEqualByValue(otherDef.getPhaseId(), getPhaseId()))
 			{
 				GC.KeepAlive(this);
 				return -1;
@@ -484,9 +475,7 @@ namespace Autodesk.Revit.Proxy.DB
 			// receive a null PlanCircuit from this getter.
 			if (ptr == null)
 			{
-				Exceptions.FunctionIdProxy A_0 = new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 68, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::getPlanCircuit");
-				string A_ = "This Circuit does not exist!";
-				throw new Exceptions.InvalidOperationExceptionProxy(A_0, A_);
+				throw new Exceptions.InvalidOperationExceptionProxy(new Exceptions.FunctionIdProxy("F:\\Ship_4_0\\2027_px64\\Source\\RoomAreaPlan\\RoomAreaPlanDBAPI\\Source\\APIPlanCircuitProxy.cpp", 68, "Autodesk::Revit::Proxy::DB::PlanCircuitProxy::getPlanCircuit"), "This Circuit does not exist!");
 			}
 			return ptr;
 		}
@@ -565,7 +554,7 @@ namespace Autodesk.Revit
 				WeakPointerBlock* ptr = m_weakPtr;
 				if (ptr != null)
 				{
-					void* num = Module1.DeleteWeakPointerBlock(ptr, 1u);
+					Module1.DeleteWeakPointerBlock(ptr, 1u);
 				}
 			}
 			finally

@@ -77,9 +77,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
 
         internal unsafe global::GenericZoneDomainData* getNativeObjectAsGenericZoneDomainData()
         {
-            global::GenericZoneDomainData* validObject;
-            validObject = this.getValidObject();
-            return validObject;
+            return this.getValidObject();
         }
 
         /// <summary>
@@ -96,7 +94,7 @@ namespace Autodesk.Revit.Proxy.DB.Analysis
                 }
                 finally
                 {
-                    ((global::System.IDisposable)this.m_wpRefObject).Dispose();
+                    this.m_wpRefObject.Dispose();
                 }
             }
             else
