@@ -254,11 +254,11 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
 	{
-		ModuleHandle num = GetThisModuleHandle();
+		ModuleHandle moduleHandle = GetThisModuleHandle();
 		// The argument carries a metadata method token, not a callable address. It is resolved
 		// against this module to get the real entry point.
-		RuntimeMethodHandle num2 = num.ResolveMethodHandle((int)(nint)methodToken);
-		IntPtr functionPointer = num2.GetFunctionPointer();
+		RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+		IntPtr functionPointer = methodHandle.GetFunctionPointer();
 		return (delegate*<void*>)functionPointer.ToPointer();
 	}
 }

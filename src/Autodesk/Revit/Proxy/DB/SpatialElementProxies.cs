@@ -367,34 +367,34 @@ namespace Autodesk.Revit.Proxy.DB
 				// ReleaseUnmanagedResources frees it through ReleaseLargeBlock, the same family
 				// that allocated it.
 				CircuitId* ptr = (CircuitId*)Module1.AllocateLargeBlock(4uL);
-				bool flag2 = false;
-				CircuitId* num;
+				bool idRead = false;
+				CircuitId* circuitId;
 				try
 				{
 					if (ptr != null)
 					{
-						num = Module1.GetPlanCircuitId(getPlanCircuit(), ptr);
-						flag2 = true;
+						circuitId = Module1.GetPlanCircuitId(getPlanCircuit(), ptr);
+						idRead = true;
 					}
 					else
 					{
 						// If the allocation returned null, m_CircuitId stays null and no id is
 						// queried.
-						num = null;
-						flag2 = true;
+						circuitId = null;
+						idRead = true;
 					}
 				}
 				finally
 				{
-					// Reached without flag2 set only if GetPlanCircuitId throws. The fresh block
+					// Reached without idRead set only if GetPlanCircuitId throws. The fresh block
 					// is then handed to the unwind helper with ReleaseLargeBlock, so it is
 					// released instead of being stored.
-					if (!flag2)
+					if (!idRead)
 					{
 						Module1.___CxxCallUnwindDelDtor((delegate*<void*, void>)(&Module1.ReleaseLargeBlock), ptr);
 					}
 				}
-				m_CircuitId = num;
+				m_CircuitId = circuitId;
 				// The level and phase ids are read the same way, each into its own block that
 				// ReleaseUnmanagedResources frees through ReleaseBlock.
 				m_levelId = Module1.GetPlanCircuitLevelId(getPlanCircuit(), (ElementId*)Module1.@new(8uL));
