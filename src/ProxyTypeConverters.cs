@@ -696,19 +696,19 @@ internal unsafe partial class Module1
         *(void**)h = A_0;
         return h;
     }
-    internal static void* ReleaseElementLink(NativeElementLink* h, uint A_0)
+    internal static void* ReleaseElementLink(NativeElementLink* h, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)h);
-        // Bit 0 of A_0 decides whether the 8-byte handle storage is also deleted. When it is
+        // Bit 0 of flags decides whether the 8-byte handle storage is also deleted. When it is
         // clear, only the link is released and h stays usable. When it is set, the returned h
         // points to freed memory and must not be dereferenced.
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseSubface(NativeSubfaceHandle* h, uint A_0)
+    internal static void* ReleaseSubface(NativeSubfaceHandle* h, uint flags)
     {
         // The object is released before it is deleted, and the handle is zeroed before the
         // optional delete of its own storage. This keeps the handle from still pointing at freed
@@ -720,40 +720,40 @@ internal unsafe partial class Module1
             delete(n, 72ul);
         }
         *(long*)h = 0;
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseGeometryResultsLink(NativeGeometryResultsLink* h, uint A_0)
+    internal static void* ReleaseGeometryResultsLink(NativeGeometryResultsLink* h, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseRoomSegmentLink(NativeRoomSegmentLink* h, uint A_0)
+    internal static void* ReleaseRoomSegmentLink(NativeRoomSegmentLink* h, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseZoneLink(NativeZoneLink* h, uint A_0)
+    internal static void* ReleaseZoneLink(NativeZoneLink* h, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseCurveLoop(NativeCurveLoopHandle* h, uint A_0)
+    internal static void* ReleaseCurveLoop(NativeCurveLoopHandle* h, uint flags)
     {
         // The curve loop is freed with FreeNative rather than the sized delete used for subfaces
         // and geometry results. Each kind of object has to go back through its own deallocator.
@@ -764,16 +764,16 @@ internal unsafe partial class Module1
             FreeNative(n);
         }
         *(long*)h = 0;
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }
         return h;
     }
-    internal static void* ReleaseRoomLink(NativeRoomLink* h, uint A_0)
+    internal static void* ReleaseRoomLink(NativeRoomLink* h, uint flags)
     {
         ReleaseProxyLink((ProxyLink*)h);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(h, 8ul);
         }

@@ -40,11 +40,11 @@ namespace Autodesk.Revit.Proxy.DB
 		}
 
 		/// <summary>Dispose the object and all its owned entities</summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// The return inside try still runs base.Dispose(true) through the finally. The code
 			// after the if block runs only on the finalizer path.
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -118,9 +118,9 @@ internal struct AString
 	private long m_data;
 
 	[SpecialName]
-	public unsafe static void Destruct(AString* A_0)
+	public unsafe static void Destruct(AString* self)
 	{
-		Module1.DestroyAString(A_0);
+		Module1.DestroyAString(self);
 	}
 }
 
@@ -131,9 +131,9 @@ internal struct ForgeTypeId
 	private long m_data;
 
 	[SpecialName]
-	public unsafe static void Destruct(ForgeTypeId* A_0)
+	public unsafe static void Destruct(ForgeTypeId* self)
 	{
-		Module1.DestroyForgeTypeId(A_0);
+		Module1.DestroyForgeTypeId(self);
 	}
 }
 
@@ -146,19 +146,19 @@ namespace APIUnmanagedBoxes
 		private long m_data;
 
 		[SpecialName]
-		public unsafe static void AssignFrom(NativeBox* A_0, NativeBox* A_1)
+		public unsafe static void AssignFrom(NativeBox* destination, NativeBox* source)
 		{
 			// A null destination is skipped, while a null source is passed through unchanged.
-			if (A_0 != null)
+			if (destination != null)
 			{
-				Module1.CopyAssignGcHandle((NativeBoxRef*)A_0, (NativeBoxRef*)A_1);
+				Module1.CopyAssignGcHandle((NativeBoxRef*)destination, (NativeBoxRef*)source);
 			}
 		}
 
 		[SpecialName]
-		public unsafe static void Destruct(NativeBox* A_0)
+		public unsafe static void Destruct(NativeBox* self)
 		{
-			Module1.FreeGcHandle((NativeBoxRef*)A_0);
+			Module1.FreeGcHandle((NativeBoxRef*)self);
 		}
 	}
 }
@@ -168,7 +168,7 @@ namespace std
 	internal struct NativeSlot
 	{
 		[SpecialName]
-		public unsafe static void CopyFrom(NativeSlot* A_0, NativeSlot* A_1)
+		public unsafe static void CopyFrom(NativeSlot* destination, NativeSlot* source)
 		{
 		}
 	}
@@ -235,9 +235,9 @@ namespace Autodesk.Revit.Proxy.DB
 		}
 
 		/// <summary>Dispose the object and all its owned entities</summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -565,11 +565,11 @@ namespace Autodesk.Revit
 			}
 		}
 
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
 			// Both branches delete the weak pointer, because the holder owns only that native
 			// block and no managed members.
-			if (A_0)
+			if (disposing)
 			{
 				deleteWeakPointer();
 				return;
@@ -668,9 +668,9 @@ namespace Autodesk.Revit.Proxy.DB
 			return getNativeObjectAsPlanTopology();
 		}
 
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -766,9 +766,9 @@ namespace Autodesk.Revit.Proxy.DB.Architecture
 		}
 
 		/// <summary>Dispose the object and all its owned entities</summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -817,9 +817,9 @@ namespace Autodesk.Revit.Proxy.DB.Mechanical
 		}
 
 		/// <summary>Dispose the object and all its owned entities</summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -868,9 +868,9 @@ namespace Autodesk.Revit.Proxy.DB
 		}
 
 		/// <summary>Dispose the object and all its owned entities</summary>
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
