@@ -97,9 +97,9 @@ internal partial class Module1
 	[SecurityCritical]
 	internal unsafe static ValueType GetStoredValue()
 	{
-		if (ExitListHead != null)
+		if (StoredObjectHandle != null)
 		{
-			IntPtr intPtr = new IntPtr(ExitListHead);
+			IntPtr intPtr = new IntPtr(StoredObjectHandle);
 			return GCHandle.FromIntPtr(intPtr);
 		}
 		return null;
@@ -109,7 +109,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void ResetStoredHandle(object value)
 	{
-		ExitListHead = null;
+		StoredObjectHandle = null;
 		StoreObjectHandle(value);
 	}
 
@@ -130,9 +130,9 @@ internal partial class Module1
 		if (!HasStoredObject())
 		{
 			ResetStoredHandle(new object());
-			ExitListCount = 0;
+			InitScopeDepth = 0;
 		}
-		ExitListCount++;
+		InitScopeDepth++;
 	}
 
 	[DebuggerStepThrough]
@@ -141,8 +141,8 @@ internal partial class Module1
 	{
 		// The stored handle is released when the last scope exits. Each EnterInitScope must be
 		// balanced by exactly one exit.
-		ExitListCount--;
-		if (ExitListCount == 0)
+		InitScopeDepth--;
+		if (InitScopeDepth == 0)
 		{
 			ReleaseStoredHandle();
 		}

@@ -8,8 +8,8 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module1
 {
     /// <summary>The GCHandle of the stored object, as a pointer; null when none is stored.</summary>
-    internal static void* ExitListHead;
-    internal static int ExitListCount;
+    internal static void* StoredObjectHandle;
+    internal static int InitScopeDepth;
     internal static int InitializedModuleCount;
     internal static delegate*<void>* ModuleExitBegin;
     internal static delegate*<void>* ModuleExitEnd;
@@ -32,20 +32,20 @@ internal unsafe partial class Module1
 
     internal static void StoreObjectHandle(object value)
     {
-        ExitListHead = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+        StoredObjectHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     }
 
     internal static object GetStoredHandleTarget()
     {
-        return ExitListHead == null ? null : GCHandle.FromIntPtr(new IntPtr(ExitListHead)).Target;
+        return StoredObjectHandle == null ? null : GCHandle.FromIntPtr(new IntPtr(StoredObjectHandle)).Target;
     }
 
     internal static void ReleaseStoredHandle()
     {
-        if (ExitListHead != null)
+        if (StoredObjectHandle != null)
         {
-            GCHandle.FromIntPtr(new IntPtr(ExitListHead)).Free();
-            ExitListHead = null;
+            GCHandle.FromIntPtr(new IntPtr(StoredObjectHandle)).Free();
+            StoredObjectHandle = null;
         }
     }
 

@@ -29,16 +29,16 @@ public unsafe class ModuleStartupTests
     [Fact]
     public void InitScopesKeepTheLockObjectUntilTheLastExit()
     {
-        int depth = Module1.ExitListCount;
+        int depth = Module1.InitScopeDepth;
         Module1.EnterInitScope();
         Module1.EnterInitScope();
-        Assert.Equal(depth + 2, Module1.ExitListCount);
+        Assert.Equal(depth + 2, Module1.InitScopeDepth);
         Module1.ExitInitScope();
         Assert.True(Module1.TryLockStored());
         Assert.True(Module1.TryUnlockStored());
 
         Module1.ExitInitScope();
-        Assert.Equal(depth, Module1.ExitListCount);
+        Assert.Equal(depth, Module1.InitScopeDepth);
         Assert.Equal(depth > 0, Module1.HasStoredObject());
     }
 
