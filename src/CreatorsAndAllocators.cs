@@ -956,14 +956,14 @@ internal partial class Module1
         {
             if ((flags & 4u) != 0u)
             {
-                delete((void*)(self), 64uL);
+                delete(self, 64uL);
             }
             else
             {
-                FreeRoomBoundarySegment((void*)(self));
+                FreeRoomBoundarySegment(self);
             }
         }
-        return (void*)(self);
+        return self;
     }
 
     internal static unsafe object SpatialElementDomainDataProxy_RoomElemDomainData_Creator(RoomElemDomainData* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)
@@ -1101,9 +1101,9 @@ internal partial class Module1
         ReleaseSubface(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)(self), 72uL);
+            delete(self, 72uL);
         }
-        return (void*)(self);
+        return self;
     }
 
     /// <summary>
@@ -1115,9 +1115,9 @@ internal partial class Module1
         ReleaseGeometryResults(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)(self), 32uL);
+            delete(self, 32uL);
         }
-        return (void*)(self);
+        return self;
     }
 
     /// <summary>
@@ -1128,9 +1128,9 @@ internal partial class Module1
         ReleaseGeometryCalculator(self);
         if ((flags & 1u) != 0u)
         {
-            delete((void*)(self), 160uL);
+            delete(self, 160uL);
         }
-        return (void*)(self);
+        return self;
     }
 
     internal static unsafe object RoomTagFilterProxy_RoomTagFilter_Creator(RoomTagFilter* pNativeObj, [MarshalAs(UnmanagedType.U1)] bool owned)

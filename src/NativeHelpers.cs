@@ -36,7 +36,7 @@ internal unsafe partial class Module1
     /// An empty slot is allowed. ReportFailureMessage runs before the 184-byte block is freed, and
     /// the slot is cleared either way so a second call does nothing.
     /// </summary>
-    internal static void ReleaseFailureMessage(FailureMessageOwner* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if (pObject != null) { ReportFailureMessage(pObject); @delete((void*)pObject, 184ul); } *((long*)h) = 0L; }
+    internal static void ReleaseFailureMessage(FailureMessageOwner* h) { FailureMessage* pObject = (FailureMessage*)(*((long*)h)); if (pObject != null) { ReportFailureMessage(pObject); @delete(pObject, 184ul); } *((long*)h) = 0L; }
     /// <summary>
     /// The source is cleared before the pointer is stored, so exactly one slot owns the message
     /// afterwards.
@@ -49,7 +49,7 @@ internal unsafe partial class Module1
     /// object is only torn down in place. The 184 must match the size freed in
     /// ReleaseFailureMessage.
     /// </summary>
-    internal static void* DeleteFailureMessage(FailureMessage* h, uint flags) { ReportFailureMessage(h); if ((flags & 1) != 0) { @delete((void*)h, 184ul); } return h; }
+    internal static void* DeleteFailureMessage(FailureMessage* h, uint flags) { ReportFailureMessage(h); if ((flags & 1) != 0) { @delete(h, 184ul); } return h; }
     /// <summary>
     /// Same as SetGcHandleBoxType: the strong handle keeps the Type reachable until the slot is
     /// freed.
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     internal static bool IsPointerNonNull(CoordinateSystems.ka* h) { return *((long*)h) != 0; }
     internal static CoordinateSystems.ka* ResetPointer(CoordinateSystems.ka* h) { *((long*)h) = 0L; return h; }
     internal static std.kb* IdentityKb(std.kb* _Arg) { return _Arg; }
-    internal static void DeallocateKbBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr, ulong _Count) { FreeArray((void*)_Ptr); }
+    internal static void DeallocateKbBuffer(CoordinateSystems.la* _Al, std.kb* _Ptr, ulong _Count) { FreeArray(_Ptr); }
     internal static std.kb* AllocateKbBuffer(CoordinateSystems.la* _Al, ulong _Count) { return (std.kb*)AllocateArray(_Count, 16ul); }
     internal static void EmptyDestroyLm(CoordinateSystems.lm* h) {}
     internal static CoordinateSystems.lm* ZeroInitLm(CoordinateSystems.lm* h) { *((long*)h) = 0L; return h; }
@@ -84,7 +84,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// The 16 here matches the element size used by AllocateKbBuffer.
     /// </summary>
-    internal static void* DeleteKbObject(std.kb* h, uint flags) { DestroyElementIdSet(((std.mv*)h)); if ((flags & 1) != 0) { @delete((void*)h, 16ul); } return h; }
+    internal static void* DeleteKbObject(std.kb* h, uint flags) { DestroyElementIdSet(((std.mv*)h)); if ((flags & 1) != 0) { @delete(h, 16ul); } return h; }
     internal static void DestroyKbObject(std.kb* h) { DestroyElementIdSet(((std.mv*)h)); }
     internal static mw* RebindAllocator(mw* h, mw* _Al) { return h; }
     internal static mw* GetMvAllocator(std.mv* h) { return ((mw*)h); }
@@ -131,7 +131,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// 40 must match the allocated size of std.ud.
     /// </summary>
-    internal static void* DeleteUd(std.ud* h, uint flags) { ghy(h); if ((flags & 1) != 0) { @delete((void*)h, 40ul); } return h; }
+    internal static void* DeleteUd(std.ud* h, uint flags) { ghy(h); if ((flags & 1) != 0) { @delete(h, 40ul); } return h; }
     internal static std._Fake_proxy_ptr_impl* ConstructFakeProxy(std._Fake_proxy_ptr_impl* h, std._Fake_allocator* allocator, std._Container_base0* container) { return h; }
     internal static void* @new(ulong _Size, void* _Where) { return _Where; }
     internal static void DestroyFakeProxy(std._Fake_proxy_ptr_impl* h) {}
@@ -146,7 +146,7 @@ internal unsafe partial class Module1
     /// Returns null for a null input or for an object whose runtime class check fails; it never
     /// throws.
     /// </summary>
-    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if (pObject != null) { if (IsKindOf(pObject, RoomElemClass())) { result = ((RoomElem*)pObject); } else { result = ((RoomElem*)0); } } else { result = ((RoomElem*)0); } return result; }
+    internal static RoomElem* AsRoomElem(AObject* pObject) { RoomElem* result; if (pObject != null) { if (IsKindOf(pObject, RoomElemClass())) { result = ((RoomElem*)pObject); } else { result = null; } } else { result = null; } return result; }
     internal static ARuntimeClass* GetRoomElemRuntimeClass() { return RoomElemClass(); }
     internal static void @delete(void* pointer, void* place, ac.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, ac.__clr_placement_new_t tag) { return _Where; }
@@ -162,7 +162,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Same null-on-mismatch rule as AsRoomElem, checked against the tag runtime class.
     /// </summary>
-    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if (pObject != null) { if (IsKindOf(pObject, SpatialElementTagClass())) { result = ((SpatialElementTag*)pObject); } else { result = ((SpatialElementTag*)0); } } else { result = ((SpatialElementTag*)0); } return result; }
+    internal static SpatialElementTag* AsSpatialElementTag(AObject* pObject) { SpatialElementTag* result; if (pObject != null) { if (IsKindOf(pObject, SpatialElementTagClass())) { result = ((SpatialElementTag*)pObject); } else { result = null; } } else { result = null; } return result; }
     /// <summary>
     /// Same two steps as DeleteSpecialParameterValue with the free bit set:
     /// DestroySpecialParameterValue first, then FreeSpecialParameterValue. A null slot skips both,
@@ -184,12 +184,12 @@ internal unsafe partial class Module1
     /// Bit 1 requests freeing. Bit 4 then selects a sized delete of 32 bytes instead of
     /// FreeDoubleParameterValue, and with bit 1 clear nothing is freed.
     /// </summary>
-    internal static void* DeleteDoubleParameterValue(DoubleParameterValue* h, uint flags) { DestroyDoubleParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeDoubleParameterValue(h); } else { @delete((void*)h, 32ul); } } return h; }
+    internal static void* DeleteDoubleParameterValue(DoubleParameterValue* h, uint flags) { DestroyDoubleParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeDoubleParameterValue(h); } else { @delete(h, 32ul); } } return h; }
     /// <summary>
     /// Same flag rules as DeleteDoubleParameterValue, with DestroySpecialParameterValue as teardown
     /// and FreeSpecialParameterValue as the default free.
     /// </summary>
-    internal static void* DeleteSpecialParameterValue(SpecialParameterValue* h, uint flags) { DestroySpecialParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeSpecialParameterValue(h); } else { @delete((void*)h, 32ul); } } return h; }
+    internal static void* DeleteSpecialParameterValue(SpecialParameterValue* h, uint flags) { DestroySpecialParameterValue(h); if ((flags & 1) != 0) { if ((flags & 4) == 0) { FreeSpecialParameterValue(h); } else { @delete(h, 32ul); } } return h; }
     internal static double* IdentityDouble(double* _Arg) { return _Arg; }
     internal static Err* IdentityErr(Err* _Arg) { return _Arg; }
     internal static ARuntimeClass* GetSpatialElementTagRuntimeClass() { return SpatialElementTagClass(); }
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// 48 must match the allocated size of GRepHolder.
     /// </summary>
-    internal static void* DeleteGRepHolder(GRepHolder* h, uint flags) { DestroyGRepHolder(h); if ((flags & 1) != 0) { @delete((void*)h, 48ul); } return h; }
+    internal static void* DeleteGRepHolder(GRepHolder* h, uint flags) { DestroyGRepHolder(h); if ((flags & 1) != 0) { @delete(h, 48ul); } return h; }
     internal static void SwapDoublePointers(double** _Left, double** _Right) { double* value = (double*)(*((long*)_Left)); *((long*)_Left) = (*((long*)_Right)); *((long*)_Right) = (long)value; }
     internal static double** IdentityDoublePointer(double** _Arg) { return _Arg; }
     /// <summary>
@@ -241,11 +241,11 @@ internal unsafe partial class Module1
     /// A null topology clears the link. Otherwise the pointer is converted through AddReference
     /// before it is linked.
     /// </summary>
-    internal static WeakPointerBlock* SetPlanTopology(WeakPointerBlock* h, PlanTopology* ptr) { ReferenceableClass* value; if (ptr != null) { value = AddReference((ReferenceableClass*)ptr); } else { value = ((ReferenceableClass*)0); } SetProxyTarget(((ProxyLink*)h), value); return h; }
+    internal static WeakPointerBlock* SetPlanTopology(WeakPointerBlock* h, PlanTopology* ptr) { ReferenceableClass* value; if (ptr != null) { value = AddReference((ReferenceableClass*)ptr); } else { value = null; } SetProxyTarget(((ProxyLink*)h), value); return h; }
     /// <summary>
     /// Only bit 1 frees the 8-byte block; the proxy link is always released first.
     /// </summary>
-    internal static void* DeleteWeakPointerBlock(WeakPointerBlock* h, uint flags) { ReleaseProxyLink(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete((void*)h, 8ul); } return h; }
+    internal static void* DeleteWeakPointerBlock(WeakPointerBlock* h, uint flags) { ReleaseProxyLink(((ProxyLink*)h)); if ((flags & 1) != 0) { @delete(h, 8ul); } return h; }
     internal static void ReleaseWeakPointerBlock(WeakPointerBlock* h) { ReleaseProxyLink(((ProxyLink*)h)); }
     internal static void @delete(void* pointer, void* place, c.__clr_placement_new_t tag) {}
     internal static void* NewPlacement(ulong size, void* _Where, c.__clr_placement_new_t tag) { return _Where; }
@@ -331,9 +331,9 @@ internal unsafe partial class Module1
     internal static void RegisterAtExit() { _atexit_m(&ExitStringManager); }
     internal static ATL.IAtlStringMgr* AsStringManager(ATL.CAtlStringMgr* h) { return ((ATL.IAtlStringMgr*)h); }
     internal static ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* InitStringMgrStaticInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { StartStringManager(); return h; }
-    internal static void* AsRawInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { return ((void*)h); }
+    internal static void* AsRawInitializer(ATL.ATLImplementationDetails.CAtlStringMgrStaticInitializer* h) { return h; }
     internal static void InitStringManager() { StartStringManager(); }
-    internal static void DestroyExceptionPtr(std.exception_ptr* h) { __ExceptionPtrDestroy(((void*)h)); }
+    internal static void DestroyExceptionPtr(std.exception_ptr* h) { __ExceptionPtrDestroy(h); }
     [SpecialName]
     internal static NativeSlot* CopyAssignNativeSlot(NativeSlot* h, NativeSlot* other) { return h; }
     internal static void SwapContainerProxies(std._Container_base0* h, std._Container_base0* other) {}
